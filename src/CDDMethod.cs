@@ -1,4 +1,3 @@
-using System;
 using System.Reflection;
 
 [assembly: AssemblyTitle("DT_452B48_1013_0301")]

@@ -1,8 +1,4 @@
-using System;
-using DeviceDriverAccess;
-using DeviceDriver; 
 using SDKFFPROTOCOLLib;
-using Describer;
 
 namespace DeviceDriver.SDKFFProtocolLib
 {

@@ -1,7 +1,5 @@
 using System; 
-using Describer;
 using Types;
-using DataDictionaryInterface;
 
 namespace DeviceDriver.Types
 {

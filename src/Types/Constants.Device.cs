@@ -7,7 +7,6 @@ namespace DeviceDriver.Types
 {
     using System.Diagnostics.CodeAnalysis;
 
-    using DeviceDriver;
 
     /// <summary>
     /// Device constants definition for device

@@ -1,6 +1,3 @@
-using System;
-using System.Linq;
-using DeviceDriver.Exceptions;
 
 namespace DeviceDriver.Types
 {
