@@ -1,6 +1,13 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Threading;
+using DeviceDriver.AttributeComputation;
+using DeviceDriver.AttributeIdTable;
+using DeviceDriver.DeviceInteraction;
+using DeviceDriver.Types;
 using log4net;
 using SDKFFPROTOCOLLib;
+using Types;
 
 [assembly: InternalsVisibleTo("Frame")]
 [assembly: InternalsVisibleTo("DeviceDriver.Tests")]
@@ -8,17 +15,117 @@ using SDKFFPROTOCOLLib;
 namespace DeviceDriver
 {
    /// <summary>
-   /// The driver for one device, as the frame application creates it.
+   /// The driver for one device, as the frame application creates it: its attribute computation
+   /// with the device interaction, connected to the device through the fieldbus protocol library.
    /// </summary>
    public class CDeviceDriver : DeviceDriverAccess.IDeviceDriver
    {
       private static readonly ILog log = LogManager.GetLogger(typeof(CDeviceDriver));
 
-      private readonly ISDKFFFmsService m_Service;
+      public enum eExecutionMode
+      {
+         ConstructedNotStartedMode,
+         NormalRunningMode,
+         MethodExecutionMode,
+         IdentCheckMode
+      }
+
+      internal readonly CProducerConsumer AttributeComputation;
+
+      /// <summary>The side the frame works on.</summary>
+      internal eOnOfflineIdx Side { get; private set; }
+
+      /// <summary>Set when the computations of the online side have run after going online.</summary>
+      internal readonly ManualResetEvent OnlineComputed = new ManualResetEvent(false);
 
       public CDeviceDriver(ISDKFFFmsService service)
       {
-         m_Service = service;
+         AttributeComputation = new CProducerConsumer(service);
+         AttributeComputation.SetExecutionMode(eExecutionMode.NormalRunningMode);
+         AttributeComputation.DeviceInteraction.SetExecutionMode(eExecutionMode.NormalRunningMode);
+         AttributeComputation.ComputeAll(eOnOfflineIdx.DEVICE_OFFLINE);
+      }
+
+      private CDeviceInteraction DeviceInteraction
+      {
+         get { return AttributeComputation.DeviceInteraction; }
+      }
+
+      /// <summary>
+      /// Connects to the device: finds its blocks, reads every parameter into the online values
+      /// and runs the online computations in the background.
+      /// </summary>
+      internal bool GoOnline()
+      {
+         if (!DeviceInteraction.ReadBlockDirectory())
+            return false;
+         bool read = true;
+         foreach (CAttributeIdx.tParam_const p in CAttributeIdx.allParams_const)
+            read &= DeviceInteraction.ReadFromDevice(p.param);
+         Side = eOnOfflineIdx.DEVICE_ONLINE;
+         OnlineComputed.Reset();
+         ThreadPool.QueueUserWorkItem(delegate
+         {
+            AttributeComputation.ComputeAll(eOnOfflineIdx.DEVICE_ONLINE);
+            OnlineComputed.Set();
+         });
+         return read;
+      }
+
+      internal void GoOffline()
+      {
+         Side = eOnOfflineIdx.DEVICE_OFFLINE;
+      }
+
+      /// <summary>The parameter with this DD name, or noParamIdx.</summary>
+      internal static eParamIdx FindParameter(string ddName)
+      {
+         short tlo = CAttributeIdTable.GetTLOId(ddName);
+         foreach (CAttributeIdx.tParam_const p in CAttributeIdx.allParams_const)
+            if (tlo != 0 && p.tlo_id == tlo)
+               return p.param;
+         return eParamIdx.noParamIdx;
+      }
+
+      /// <summary>
+      /// The parameter's value on the current side; online it is read from the device first.
+      /// </summary>
+      internal IParamValue ReadParameter(eParamIdx param)
+      {
+         if (Side == eOnOfflineIdx.DEVICE_ONLINE)
+         {
+            DeviceInteraction.Destroy(param, Side);
+            for (int i = 0; i < 1000 && (DeviceInteraction.DevParameterGetFlags(param) & tParamFlags.DEVICEVALUE_INPROCESS) != 0; i++)
+               Thread.Sleep(10);
+         }
+         return DeviceInteraction.DevParameterGetValue(param, Side);
+      }
+
+      internal tParamFlags GetParameterFlags(eParamIdx param)
+      {
+         return DeviceInteraction.DevParameterGetFlags(param);
+      }
+
+      /// <summary>
+      /// Sets the parameter on the current side from its text; online it is written to the
+      /// device. False when the device refuses it.
+      /// </summary>
+      internal bool WriteParameter(eParamIdx param, string value)
+      {
+         DeviceInteraction.SetValue(param, Side, value, null);
+         return Side == eOnOfflineIdx.DEVICE_OFFLINE || (GetParameterFlags(param) & tParamFlags.DEVICEVALUE_ERROR) == 0;
+      }
+
+      /// <summary>
+      /// An attribute of the object with this id on the current side, computed if need be; null
+      /// when the object or the attribute does not exist.
+      /// </summary>
+      internal IAttributeValueBase GetAttribute(short tloId, int offset)
+      {
+         int first;
+         if (!CAttributeIdTable.TryGetFirstAttribute(tloId, out first))
+            return null;
+         return AttributeComputation.AttributeGetValue((eAttributeIdx)(first + offset), Side);
       }
 
       /// <summary>

@@ -28,7 +28,7 @@ namespace DeviceDriver.AttributeComputation
             // the flag never drops while an old value is still stored. The flag is cleared on both
             // branches, so a false result still counts as a valid, computed answer rather than an
             // unknown one.
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             // Observers are informed only after both the value and the flags are final. Moving
             // this call above the assignment or above the flag change would let watchers read a
             // stale value or a value still marked invalid.
@@ -46,7 +46,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -61,7 +61,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -75,7 +75,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -88,7 +88,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -102,7 +102,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -116,7 +116,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -127,7 +127,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -138,7 +138,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -149,7 +149,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -160,7 +160,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -174,7 +174,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -185,7 +185,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -196,7 +196,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -207,7 +207,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -218,7 +218,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -235,7 +235,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -251,7 +251,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -264,7 +264,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -277,7 +277,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -291,7 +291,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((Types.CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attrInvalid);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
     }

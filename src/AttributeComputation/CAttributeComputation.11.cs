@@ -1,17 +1,10 @@
 using DeviceDriver.Types;
 using Types;
-using log4net;
 
 namespace DeviceDriver.AttributeComputation
 {
   public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
   {
-    /// <summary>
-    /// Logger shared by all computations in this partial class; the refresh handlers write a debug
-    /// line just before they destroy cached parameters.
-    /// </summary>
-    static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
     //computation of the static user interface (menu+ dynamic items)
     private static void StartCompute_attrIdx_DTMObjects_0_LOCAL9_CALIBRATIONPOINTDENSITY_LOCAL_cil_validity_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
@@ -37,7 +30,7 @@ idx)
     ).value =false;
       // The compute flag is cleared before observers are told, so a callback that reads this
       // attribute does not start the computation again.
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
     private static void StartCompute_attrIdx_DTMObjects_0_LOCAL10_SENSLINTABLENUMBER_LOCAL_cil_validity_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -62,7 +55,7 @@ me.AttributeGetValue(
 attr, 
 idx)
     ).value =false;
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
     /// <summary>
@@ -199,7 +192,7 @@ attr,
 idx)
     )
 ).SetItem_Flags(8,12,tListItemFlags.ListValueFlg_Dynamic);
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
     private static void StartCompute_attrIdx_DTMObjects_0_MENU8_basic_setup_1_MENU_cil_menu_items_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -290,7 +283,7 @@ attr,
 idx)
     )
 ).SetItem_Flags(14,19,tListItemFlags.ListValueFlg_Dynamic);
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
     private static void StartCompute_attrIdx_DTMObjects_0_MENU11_calibration_3_MENU_cil_menu_items_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -331,7 +324,7 @@ attr,
 idx)
     )
 ).SetItem_Flags(5,10,tListItemFlags.ListValueFlg_Dynamic);
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
     private static void StartCompute_attrIdx_DTMObjects_0_MENU14_linearisation_1_MENU_cil_menu_items_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -379,7 +372,7 @@ attr,
 idx)
     )
 ).SetItem_Flags(2,6,tListItemFlags.ListValueFlg_Dynamic);
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
     private static void StartCompute_attrIdx_DTMObjects_0_MENU19_diagnostics_1_MENU_cil_menu_items_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -435,7 +428,7 @@ attr,
 idx)
     )
 ).SetItem_Flags(5,9,tListItemFlags.ListValueFlg_Dynamic);
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
     private static void StartCompute_attrIdx_DTMObjects_0_MENU21_Main_MENU_OFFLINE_cil_menu_items_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -543,7 +536,7 @@ attr,
 idx)
     )
 ).SetItem_Flags(9,13,tListItemFlags.ListValueFlg_Dynamic);
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
     private static void StartCompute_attrIdx_DTMObjects_0_MENU22_basic_setup_1_MENU_OFFLINE_cil_menu_items_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -594,7 +587,7 @@ attr,
 idx)
     )
 ).SetItem_Flags(12,17,tListItemFlags.ListValueFlg_Dynamic);
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);
       me.AttributeInformObservers(attr, idx);
     }      
 
@@ -606,14 +599,14 @@ idx)
     {
 // Refresh relations act only on the online data set, because the destroys target only online
 // cached values. For the offline index the method only clears the compute flag.
-if ( idx== eOnOfflineIdx.onlineIdx
+if ( idx== eOnOfflineIdx.DEVICE_ONLINE
  )
 {
 // When RefreshMode is 1, no comparison or destroy happens and the stored old value is not updated
 // either. A unit change made in that mode is therefore picked up on the first computation after
 // the mode changes.
 if ( me.m_DeviceInteraction.RefreshMode
-!= 1
+!= eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY
  )
 {
         CAttrValueEnum2 varNew = (CAttrValueEnum2)
@@ -630,7 +623,7 @@ idx);
           log.Debug("REFRESH MeasuredValueUnit_Refresh Destroying Parameters" );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM20_SENSOROUTVALUE,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
 
           // Stores a clone rather than the device object, so the saved value stays the old one for
@@ -644,7 +637,7 @@ eOnOfflineIdx.onlineIdx
       // Unlike the menu and validity computations, refresh relations clear the compute flag but
       // never inform observers. The flag is cleared on every path, including the offline index and
       // RefreshMode 1.
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);      
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);      
     }      
     /// <summary>
     /// Watches the temperature unit and drops every cached online value that depends on it,
@@ -652,11 +645,11 @@ eOnOfflineIdx.onlineIdx
     /// </summary>
     private static void StartCompute_attrIdx_GTB_0_REFRESH2_TemperatureUnit_Refresh_cil_refresh_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
-if ( idx== eOnOfflineIdx.onlineIdx
+if ( idx== eOnOfflineIdx.DEVICE_ONLINE
  )
 {
 if ( me.m_DeviceInteraction.RefreshMode
-!= 1
+!= eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY
  )
 {
         CAttrValueEnum2 varNew = (CAttrValueEnum2)
@@ -670,37 +663,37 @@ idx);
           log.Debug("REFRESH TemperatureUnit_Refresh Destroying Parameters" );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM54_TEMPVALUE,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM86_MEDIUMTEMP,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM18_THIRD_VALUE1_STATUS,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM18_THIRD_VALUE2_VALUE,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
 
           me.AttributeSetValue(attr, idx, (CAttributeValueBase)varNew.Clone());
         }
 }
 }
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);      
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);      
     }      
     /// <summary>
     /// Watches the pipe diameter unit and drops the cached pipe diameter.
     /// </summary>
     private static void StartCompute_attrIdx_GTB_0_REFRESH3_DistanceUnit_Refresh_cil_refresh_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
-if ( idx== eOnOfflineIdx.onlineIdx
+if ( idx== eOnOfflineIdx.DEVICE_ONLINE
  )
 {
 if ( me.m_DeviceInteraction.RefreshMode
-!= 1
+!= eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY
  )
 {
         CAttrValueEnum2 varNew = (CAttrValueEnum2)
@@ -714,14 +707,14 @@ idx);
           log.Debug("REFRESH DistanceUnit_Refresh Destroying Parameters" );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM34_PIPEDIAMETER,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
 
           me.AttributeSetValue(attr, idx, (CAttributeValueBase)varNew.Clone());
         }
 }
 }
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);      
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);      
     }      
     /// <summary>
     /// Watches the density unit and drops all five cached density values, so none of them is still
@@ -729,11 +722,11 @@ eOnOfflineIdx.onlineIdx
     /// </summary>
     private static void StartCompute_attrIdx_GTB_0_REFRESH4_DensityUnit_Refresh_cil_refresh_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
-if ( idx== eOnOfflineIdx.onlineIdx
+if ( idx== eOnOfflineIdx.DEVICE_ONLINE
  )
 {
 if ( me.m_DeviceInteraction.RefreshMode
-!= 1
+!= eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY
  )
 {
         CAttrValueEnum2 varNew = (CAttrValueEnum2)
@@ -747,30 +740,30 @@ idx);
           log.Debug("REFRESH DensityUnit_Refresh Destroying Parameters" );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM47_DENSITYVALUE,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM55_TEMPDENSITYVALUE,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM67_INPUTDENSITY,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM81_SIMULATIONVALUEDENSITY,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM87_DENSITYNOTTEMPCOMP,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
 
           me.AttributeSetValue(attr, idx, (CAttributeValueBase)varNew.Clone());
         }
 }
 }
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);      
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);      
     }      
     /// <summary>
     /// Watches the concentration unit and drops the cached input and simulation concentration
@@ -778,11 +771,11 @@ eOnOfflineIdx.onlineIdx
     /// </summary>
     private static void StartCompute_attrIdx_GTB_0_REFRESH5_ConcentrationUnit_Refresh_cil_refresh_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
-if ( idx== eOnOfflineIdx.onlineIdx
+if ( idx== eOnOfflineIdx.DEVICE_ONLINE
  )
 {
 if ( me.m_DeviceInteraction.RefreshMode
-!= 1
+!= eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY
  )
 {
         CAttrValueEnum2 varNew = (CAttrValueEnum2)
@@ -796,18 +789,18 @@ idx);
           log.Debug("REFRESH ConcentrationUnit_Refresh Destroying Parameters" );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM68_INPUTCONCENTR,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM82_SIMULATIONVALUECONCTR,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
 
           me.AttributeSetValue(attr, idx, (CAttributeValueBase)varNew.Clone());
         }
 }
 }
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);      
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);      
     }      
     /// <summary>
     /// Unlike the unit refreshes, this handler compares an unsigned integer instead of an enum and
@@ -815,11 +808,11 @@ eOnOfflineIdx.onlineIdx
     /// </summary>
     private static void StartCompute_attrIdx_GTB_0_REFRESH6_CalibrationPointDensity_Refresh_cil_refresh_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
-if ( idx== eOnOfflineIdx.onlineIdx
+if ( idx== eOnOfflineIdx.DEVICE_ONLINE
  )
 {
 if ( me.m_DeviceInteraction.RefreshMode
-!= 1
+!= eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY
  )
 {
         CAttrValueUnsignedInteger1 varNew = (CAttrValueUnsignedInteger1)
@@ -840,22 +833,22 @@ idx);
           // read of calibration point density goes back to the device instead of the cache.
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
 
           me.AttributeSetValue(attr, idx, (CAttributeValueBase)varNew.Clone());
         }
 }
 }
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);      
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);      
     }      
     private static void StartCompute_attrIdx_GTB_0_REFRESH7_SensLinTableNumber_Refresh_cil_refresh_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
-if ( idx== eOnOfflineIdx.onlineIdx
+if ( idx== eOnOfflineIdx.DEVICE_ONLINE
  )
 {
 if ( me.m_DeviceInteraction.RefreshMode
-!= 1
+!= eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY
  )
 {
         CAttrValueUnsignedInteger1 varNew = (CAttrValueUnsignedInteger1)
@@ -876,14 +869,14 @@ idx);
           // fetched again from the device.
           me.m_DeviceInteraction.Destroy(
 eParamIdx.idxParam_GTB_0_PARAM59_SENSLINTABLENUMBER,
-eOnOfflineIdx.onlineIdx
+eOnOfflineIdx.DEVICE_ONLINE
 );
 
           me.AttributeSetValue(attr, idx, (CAttributeValueBase)varNew.Clone());
         }
 }
 }
-      me.AttributeDelFlags(attr, idx,tAttributeFlags.attrFlg_Compute);      
+      me.AttributeDelFlags(attr, idx,tAttributeFlags.AttrFlag_ComputePending);      
     }      
 
   }

@@ -1,15 +1,9 @@
 using System;
-using System.Diagnostics;
 using System.Threading;
 using log4net;
 
 using DeviceDriver.AttributeIdTable;
-using DeviceDriver.AttributeVector;
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.FMResultInformationTable;
-using DeviceDriver.PACom;
 using DeviceDriver.Types;
-using ErrorLib;
 using Types;
 
 namespace DeviceDriver.AttributeComputation
@@ -26,7 +20,7 @@ namespace DeviceDriver.AttributeComputation
 		///<summary> Attribute Computation constant-functions, used in every change of AttributeValue.
 		/// This can be done generically for all AttrType like UnitAttr,EnableAttr,DescriptionAttr,...
 		/// Set to null, if not used.</summary>
-		internal static readonly tAttribute_const[] Attribute_const = new tAttribute_const[]
+		internal static readonly tAttribute_const[] Attribute_const = tAttribute_const.IndexedByAttribute(new tAttribute_const[]
 		{
 			#region attr-list
 
@@ -126,10 +120,1073 @@ namespace DeviceDriver.AttributeComputation
 				=> StartCompute_attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr(me,attr,idx)
 			},
 
+			//attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM84_PRESAVGPULSERATE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM84_PRESAVGPULSERATE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM84_PRESAVGPULSERATE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM85_AVGRAWPULSERATE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM85_AVGRAWPULSERATE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM85_AVGRAWPULSERATE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM86_MEDIUMTEMP_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM86_MEDIUMTEMP_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM86_MEDIUMTEMP_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM87_DENSITYNOTTEMPCOMP_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM87_DENSITYNOTTEMPCOMP_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM87_DENSITYNOTTEMPCOMP_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM89_CALIBRATIONDATEDAY_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM89_CALIBRATIONDATEDAY_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM89_CALIBRATIONDATEDAY_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM90_CALIBRATIONDATEMONTH_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM90_CALIBRATIONDATEMONTH_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM90_CALIBRATIONDATEMONTH_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM91_CALIBRATIONDATEYEAR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM91_CALIBRATIONDATEYEAR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM91_CALIBRATIONDATEYEAR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM92_CALIBRATIONDATEHOUR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM92_CALIBRATIONDATEHOUR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM92_CALIBRATIONDATEHOUR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM93_CALIBRATIONDATEMINUTE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM93_CALIBRATIONDATEMINUTE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM93_CALIBRATIONDATEMINUTE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM94_RECALIBRATIONDATEDAY_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM94_RECALIBRATIONDATEDAY_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM94_RECALIBRATIONDATEDAY_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM95_RECALIBRATIONDATEMONTH_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM95_RECALIBRATIONDATEMONTH_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM95_RECALIBRATIONDATEMONTH_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM96_RECALIBRATIONDATEYEAR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM96_RECALIBRATIONDATEYEAR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM96_RECALIBRATIONDATEYEAR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM97_RECALIBRATIONDATEHOUR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM97_RECALIBRATIONDATEHOUR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM97_RECALIBRATIONDATEHOUR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM98_RECALIBRATIONDATEMINUTE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM98_RECALIBRATIONDATEMINUTE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM98_RECALIBRATIONDATEMINUTE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_MENU2_IO_Block_Menu_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU2_IO_Block_Menu_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_MENU2_IO_Block_Menu_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_METHOD26_post_read_SensorOutValue_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_METHOD26_post_read_SensorOutValue_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_METHOD26_post_read_SensorOutValue_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_METHOD27_post_read_ActualError_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_METHOD27_post_read_ActualError_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_METHOD27_post_read_ActualError_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_LOCAL7_MASTERSLAVEMODE_LOCAL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_LOCAL7_MASTERSLAVEMODE_LOCAL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_LOCAL7_MASTERSLAVEMODE_LOCAL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_LOCAL8_MEASUREMENTMODE_LOCAL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_LOCAL8_MEASUREMENTMODE_LOCAL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_LOCAL8_MEASUREMENTMODE_LOCAL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_LOCAL9_CALIBRATIONPOINTDENSITY_LOCAL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_LOCAL9_CALIBRATIONPOINTDENSITY_LOCAL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_LOCAL9_CALIBRATIONPOINTDENSITY_LOCAL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_LOCAL10_SENSLINTABLENUMBER_LOCAL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_LOCAL10_SENSLINTABLENUMBER_LOCAL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_LOCAL10_SENSLINTABLENUMBER_LOCAL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_MENU7_Main_MENU_cil_menu_items_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU7_Main_MENU_cil_menu_items_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_MENU7_Main_MENU_cil_menu_items_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_MENU8_basic_setup_1_MENU_cil_menu_items_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU8_basic_setup_1_MENU_cil_menu_items_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_MENU8_basic_setup_1_MENU_cil_menu_items_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_MENU11_calibration_3_MENU_cil_menu_items_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU11_calibration_3_MENU_cil_menu_items_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_MENU11_calibration_3_MENU_cil_menu_items_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_MENU14_linearisation_1_MENU_cil_menu_items_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU14_linearisation_1_MENU_cil_menu_items_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_MENU14_linearisation_1_MENU_cil_menu_items_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_MENU19_diagnostics_1_MENU_cil_menu_items_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU19_diagnostics_1_MENU_cil_menu_items_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_MENU19_diagnostics_1_MENU_cil_menu_items_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_MENU21_Main_MENU_OFFLINE_cil_menu_items_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU21_Main_MENU_OFFLINE_cil_menu_items_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_MENU21_Main_MENU_OFFLINE_cil_menu_items_attr(me,attr,idx)
+			},
+
+			//attrIdx_DTMObjects_0_MENU22_basic_setup_1_MENU_OFFLINE_cil_menu_items_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU22_basic_setup_1_MENU_OFFLINE_cil_menu_items_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_DTMObjects_0_MENU22_basic_setup_1_MENU_OFFLINE_cil_menu_items_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_REFRESH1_MeasuredValueUnit_Refresh
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH1_MeasuredValueUnit_Refresh
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_REFRESH1_MeasuredValueUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_REFRESH2_TemperatureUnit_Refresh
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH2_TemperatureUnit_Refresh
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_REFRESH2_TemperatureUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_REFRESH3_DistanceUnit_Refresh
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH3_DistanceUnit_Refresh
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_REFRESH3_DistanceUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_REFRESH4_DensityUnit_Refresh
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH4_DensityUnit_Refresh
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_REFRESH4_DensityUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_REFRESH5_ConcentrationUnit_Refresh
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH5_ConcentrationUnit_Refresh
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_REFRESH5_ConcentrationUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_REFRESH6_CalibrationPointDensity_Refresh
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH6_CalibrationPointDensity_Refresh
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_REFRESH6_CalibrationPointDensity_Refresh_cil_refresh_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_REFRESH7_SensLinTableNumber_Refresh
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH7_SensLinTableNumber_Refresh
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_REFRESH7_SensLinTableNumber_Refresh_cil_refresh_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttrList_StringId(eAttributeIdx.attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM9_SIMULATE4_TRANSDUCER_VALUE___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM9_SIMULATE2_SIMULATE_VALUE___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM10_XD_SCALE1_EU_100___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM10_XD_SCALE2_EU_0___PARAM_VIEW_UNIT_ID)
+			                      )
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttrList_StringId(eAttributeIdx.attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM8_OUT2_VALUE___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM11_OUT_SCALE2_EU_0___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM17_LOW_CUT___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM7_PV2_VALUE___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM26_HI_HI_LIM___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM28_HI_LIM___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM30_LO_LIM___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM32_LO_LO_LIM___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM33_HI_HI_ALM5_VALUE___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM34_HI_ALM5_VALUE___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM35_LO_ALM5_VALUE___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM36_LO_LO_ALM5_VALUE___PARAM_VIEW_UNIT_ID)
+			                      )
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_UNIT2_TemperatureUnit_Relation_cil_unit_relation_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_UNIT2_TemperatureUnit_Relation_cil_unit_relation_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttrList_StringId(eAttributeIdx.attrIdx_GTB_0_UNIT2_TemperatureUnit_Relation_cil_unit_relation_attr
+			                      					, eAttributeIdx.attrIdx_GTB_0_PARAM54_TEMPVALUE___PARAM_VIEW_UNIT_ID
+			                      					, eAttributeIdx.attrIdx_GTB_0_PARAM86_MEDIUMTEMP___PARAM_VIEW_UNIT_ID)
+			                      )
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_UNIT2_TemperatureUnit_Relation_cil_unit_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_UNIT3_DistanceUnit_Relation_cil_unit_relation_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_UNIT3_DistanceUnit_Relation_cil_unit_relation_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttrList_StringId(eAttributeIdx.attrIdx_GTB_0_UNIT3_DistanceUnit_Relation_cil_unit_relation_attr
+			                      					, eAttributeIdx.attrIdx_GTB_0_PARAM34_PIPEDIAMETER___PARAM_VIEW_UNIT_ID)
+			                      )
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_UNIT3_DistanceUnit_Relation_cil_unit_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_UNIT1_MeasuredValueUnit_Relation_cil_unit_relation_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_UNIT1_MeasuredValueUnit_Relation_cil_unit_relation_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttrList_StringId(eAttributeIdx.attrIdx_GTB_0_UNIT1_MeasuredValueUnit_Relation_cil_unit_relation_attr
+			                      					, eAttributeIdx.attrIdx_GTB_0_PARAM20_SENSOROUTVALUE___PARAM_VIEW_UNIT_ID)
+			                      )
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_UNIT1_MeasuredValueUnit_Relation_cil_unit_relation_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM25_PRESENTDATEMINUTE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM25_PRESENTDATEMINUTE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM25_PRESENTDATEMINUTE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM26_RAYTYPE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM26_RAYTYPE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM26_RAYTYPE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM27_RADIATIONSOURCE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM27_RADIATIONSOURCE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM27_RADIATIONSOURCE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM28_MASTERSLAVEMODE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM28_MASTERSLAVEMODE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM28_MASTERSLAVEMODE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM29_MEASUREMENTMODE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM29_MEASUREMENTMODE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM29_MEASUREMENTMODE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM30_DENSITYUNIT16_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM30_DENSITYUNIT16_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM30_DENSITYUNIT16_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM31_DENSITY4MAVALUE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM31_DENSITY4MAVALUE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM31_DENSITY4MAVALUE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM32_DENSITY20MAVALUE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM32_DENSITY20MAVALUE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM32_DENSITY20MAVALUE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM51_OUTPUTONALARM_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM51_OUTPUTONALARM_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM51_OUTPUTONALARM_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM70_SPANTIME_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM70_SPANTIME_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM70_SPANTIME_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM79_SIMULATIONVALUELEVEL_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM79_SIMULATIONVALUELEVEL_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM79_SIMULATIONVALUELEVEL_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM37_AVGPULSERATE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM37_AVGPULSERATE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM37_AVGPULSERATE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM38_BACKGRPULSERATE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM38_BACKGRPULSERATE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM38_BACKGRPULSERATE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM39_CALIBRATIONPOINTLEVEL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM39_CALIBRATIONPOINTLEVEL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM39_CALIBRATIONPOINTLEVEL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM40_TARGETVALUEFULL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM40_TARGETVALUEFULL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM40_TARGETVALUEFULL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM41_CALIBRATIONSTARTSTOP_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM41_CALIBRATIONSTARTSTOP_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM41_CALIBRATIONSTARTSTOP_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM42_CALIBRPULSERATEFULL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM42_CALIBRPULSERATEFULL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM42_CALIBRPULSERATEFULL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM43_TARGETVALUEEMPTY_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM43_TARGETVALUEEMPTY_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM43_TARGETVALUEEMPTY_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM44_CALIBRPULSERATEEMPTY_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM44_CALIBRPULSERATEEMPTY_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM44_CALIBRPULSERATEEMPTY_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM50_REFPULSERATE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM50_REFPULSERATE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM50_REFPULSERATE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM56_LINTEMPCOEFF_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM56_LINTEMPCOEFF_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM56_LINTEMPCOEFF_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM57_SQUARETEMPCOEFF_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM57_SQUARETEMPCOEFF_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM57_SQUARETEMPCOEFF_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM70_SPANTIME_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM70_SPANTIME_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM70_SPANTIME_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_validity_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_validity_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_validity_attr(me,attr,idx)
+			},
+
+			//attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx___analog_input_block_1_PARAM15_CHANNEL_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_1_PARAM15_CHANNEL_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx___analog_input_block_1_PARAM15_CHANNEL_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM21_PRESENTDATEDAY_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM21_PRESENTDATEDAY_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM21_PRESENTDATEDAY_cil_handling_attr(me,attr,idx)
+			},
+
+			//attrIdx_GTB_0_PARAM22_PRESENTDATEMONTH_cil_handling_attr
+			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM22_PRESENTDATEMONTH_cil_handling_attr
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			{
+				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
+				=> StartCompute_attrIdx_GTB_0_PARAM22_PRESENTDATEMONTH_cil_handling_attr(me,attr,idx)
+			},
+
 			//--end
 
 			#endregion attr-list
-		};
+		});
 
 
 		#region attribute-computation
@@ -163,7 +1220,7 @@ namespace DeviceDriver.AttributeComputation
 				}; //if
 			}; //if
 			// Cleared on every path, so the attribute can be computed again on the next change.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			return;
 		}
 
@@ -194,7 +1251,7 @@ namespace DeviceDriver.AttributeComputation
 					}; //if
 				}; //if
 			}; //if
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			return;
 		}
 
@@ -223,7 +1280,7 @@ namespace DeviceDriver.AttributeComputation
 					}; //if
 				}; //if
 			}; //if
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			return;
 		}
 
@@ -252,7 +1309,7 @@ namespace DeviceDriver.AttributeComputation
 					}; //if
 				}; //if
 			}; //if
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			return;
 		}
 
@@ -278,7 +1335,7 @@ namespace DeviceDriver.AttributeComputation
 					}; //if
 				}; //if
 			}; //if
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			return;
 		}
 
@@ -314,7 +1371,7 @@ namespace DeviceDriver.AttributeComputation
 					}; //if
 				}; //if
 			}; //if
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			return;
 		}
 
@@ -345,7 +1402,7 @@ namespace DeviceDriver.AttributeComputation
 					}; //if
 				}; //if
 			}; //if
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			return;
 		}
 
@@ -364,12 +1421,12 @@ namespace DeviceDriver.AttributeComputation
 			ushort oldUnit = 0, newUnit = 0;
 
 			// Arguments are passed by position into (ref newUnit, ref oldUnit) of the _cond
-			// method. oldUnit here therefore receives the unit resolved from the device table, and
-			// newUnit receives the value stored before.
-			StartCompute_attrIdx___analog_input_block_0_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond( me, attr, idx, false, ref oldUnit, ref newUnit);
+			// method: newUnit receives the unit resolved from the device table, and oldUnit the
+			// value stored before.
+			StartCompute_attrIdx___analog_input_block_0_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond( me, attr, idx, false, ref newUnit, ref oldUnit);
 
-			// Nothing is done when the unit is unchanged, or when the value tested is 0 (no unit
-			// resolved, or nothing stored yet). Flags are still cleared and observers are still
+			// Nothing is done when the unit is unchanged, or when the new unit is 0 (no unit
+			// resolved). Flags are still cleared and observers are still
 			// informed below.
 			if ( (newUnit != oldUnit) && (newUnit != 0) )
 			{
@@ -426,7 +1483,7 @@ namespace DeviceDriver.AttributeComputation
 			// These two steps run on every path, including when the unit is unchanged. The
 			// attribute is then always left executable and observers always receive the unit
 			// written by the _cond call.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			me.AttributeInformObservers(attr, idx);
 			return;
 		} //function
@@ -486,7 +1543,7 @@ namespace DeviceDriver.AttributeComputation
 			// new unit ahead of the dependent values.
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 				me.AttributeInformObservers(attr, idx);
 			}; //if
 
@@ -507,10 +1564,9 @@ namespace DeviceDriver.AttributeComputation
 		{
 			ushort oldUnit = 0, newUnit = 0;
 
-			// The ref arguments are passed in the same order as in the transducer-side call. What
-			// each variable receives depends on the parameter order of the _cond method this line
-			// calls.
-			StartCompute_attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr_cond( me, attr, idx, false, ref oldUnit, ref newUnit);
+			// The ref arguments are passed in the same order as in the transducer-side call and as
+			// the _cond method takes them: (ref newUnit, ref oldUnit).
+			StartCompute_attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr_cond( me, attr, idx, false, ref newUnit, ref oldUnit);
 
 			if ( (newUnit != oldUnit) && (newUnit != 0) )
 			{
@@ -607,7 +1663,7 @@ namespace DeviceDriver.AttributeComputation
 			}; //if newUnit=oldUnit   
 
 		
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_Do_not_execute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			me.AttributeInformObservers(attr, idx);
 			return;
 		} //function

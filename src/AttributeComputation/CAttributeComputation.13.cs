@@ -7,8 +7,6 @@ namespace DeviceDriver.AttributeComputation
 {
 	public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
 	{
-		internal static readonly tAttribute_const[] Attribute_const;
-
 		/// <summary>
 		/// Runs the unit computation for one attribute in one online/offline view. It reads the
 		/// units-index parameter, maps it to a unit through the block's unit list, and stores that
@@ -60,8 +58,8 @@ namespace DeviceDriver.AttributeComputation
 
 		/// <summary>
 		/// Recomputes the transducer-side unit and keeps the dependent values consistent with it.
-		/// Online it converts the simulation values and the transducer scale from the old unit to
-		/// the new one. In any other view it discards them.
+		/// Offline it converts the simulation values and the transducer scale from the old unit to
+		/// the new one. Online it has them read again from the device.
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
@@ -73,11 +71,11 @@ namespace DeviceDriver.AttributeComputation
 			// nothing to convert from.
 			if (oldUnit != newUnit && oldUnit != 0)
 			{
-				// onIdx is the only view converted in place. Every other eOnOfflineIdx value falls
-				// to default and is discarded.
+				// The offline view is the only one converted in place. Online the values fall to
+				// default and are read again from the device.
 				switch (idx)
 				{
-				case eOnOfflineIdx.onIdx:
+				case eOnOfflineIdx.DEVICE_OFFLINE:
 				{
 					// During an upload or download the parameter values are being transferred as a
 					// whole. Converting them here would rewrite values mid-transfer, so only the
@@ -87,28 +85,27 @@ namespace DeviceDriver.AttributeComputation
 						break;
 					}
 					// Each dependent value follows the same three steps: read it as a double in
-					// the old unit, convert it with UnitConversion(new, value, old), and write it
+					// the old unit, convert it with UnitConversion(old, value, new), and write it
 					// back for the same view. The read of a value always precedes its own write,
 					// so the order between different parameters does not matter.
 					double value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM9_SIMULATE4_TRANSDUCER_VALUE__ParamValueAttr, idx)).GetValueAnyType());
-					double converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					double converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM9_SIMULATE2_SIMULATE_VALUE__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE2_SIMULATE_VALUE, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM10_XD_SCALE1_EU_100__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM10_XD_SCALE1_EU_100, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM10_XD_SCALE2_EU_0__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM10_XD_SCALE2_EU_0, idx, converted, null);
 					break;
 				}
 				default:
-					// Outside the online view the dependent values are destroyed rather than
-					// converted, so they are not shown with a stale unit. With RefreshMode 1 they
-					// are kept.
-					if (me.m_DeviceInteraction.RefreshMode != 1)
+					// Online the dependent values are destroyed rather than converted, so they are
+					// read again in the unit the device now uses. With RefreshMode 1 they are kept.
+					if (me.m_DeviceInteraction.RefreshMode != eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx);
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE2_SIMULATE_VALUE, idx);
@@ -171,7 +168,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				switch (idx)
 				{
-				case eOnOfflineIdx.onIdx:
+				case eOnOfflineIdx.DEVICE_OFFLINE:
 				{
 					// No conversion while a transfer is active. The values arriving from the
 					// transfer are taken as already in the new unit.
@@ -183,50 +180,50 @@ namespace DeviceDriver.AttributeComputation
 					// alarm comparisons meaningful in the new unit: a limit left in the old unit
 					// would compare against a converted value.
 					double value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM8_OUT2_VALUE__ParamValueAttr, idx)).GetValueAnyType());
-					double converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					double converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM8_OUT2_VALUE, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM11_OUT_SCALE2_EU_0__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE2_EU_0, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM17_LOW_CUT__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM17_LOW_CUT, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM7_PV2_VALUE__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM7_PV2_VALUE, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM26_HI_HI_LIM__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM26_HI_HI_LIM, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM28_HI_LIM__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM28_HI_LIM, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM30_LO_LIM__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM30_LO_LIM, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM32_LO_LO_LIM__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM32_LO_LO_LIM, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM33_HI_HI_ALM5_VALUE__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM33_HI_HI_ALM5_VALUE, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM34_HI_ALM5_VALUE__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM34_HI_ALM5_VALUE, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM35_LO_ALM5_VALUE__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM35_LO_ALM5_VALUE, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM36_LO_LO_ALM5_VALUE__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM36_LO_LO_ALM5_VALUE, idx, converted, null);
 					break;
 				}
 				default:
-					// Offline, every value that depends on the output unit is discarded, unless
+					// Online, every value that depends on the output unit is read again, unless
 					// RefreshMode is 1.
-					if (me.m_DeviceInteraction.RefreshMode != 1)
+					if (me.m_DeviceInteraction.RefreshMode != eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM8_OUT2_VALUE, idx);
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100, idx);
@@ -296,7 +293,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				switch (idx)
 				{
-				case eOnOfflineIdx.onIdx:
+				case eOnOfflineIdx.DEVICE_OFFLINE:
 				{
 					// An active up/download leaves both temperature values untouched.
 					if (me.m_DeviceInteraction.UpDownloadActive)
@@ -304,17 +301,16 @@ namespace DeviceDriver.AttributeComputation
 						break;
 					}
 					double value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx_GTB_0_PARAM54_TEMPVALUE__ParamValueAttr, idx)).GetValueAnyType());
-					double converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					double converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam_GTB_0_PARAM54_TEMPVALUE, idx, converted, null);
 					value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx_GTB_0_PARAM86_MEDIUMTEMP__ParamValueAttr, idx)).GetValueAnyType());
-					converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam_GTB_0_PARAM86_MEDIUMTEMP, idx, converted, null);
 					break;
 				}
 				default:
-					// Outside the online view both temperatures are discarded, unless RefreshMode
-					// is 1.
-					if (me.m_DeviceInteraction.RefreshMode != 1)
+					// Online both temperatures are read again, unless RefreshMode is 1.
+					if (me.m_DeviceInteraction.RefreshMode != eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_GTB_0_PARAM54_TEMPVALUE, idx);
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_GTB_0_PARAM86_MEDIUMTEMP, idx);
@@ -369,21 +365,20 @@ namespace DeviceDriver.AttributeComputation
 			{
 				switch (idx)
 				{
-				case eOnOfflineIdx.onIdx:
+				case eOnOfflineIdx.DEVICE_OFFLINE:
 				{
 					if (me.m_DeviceInteraction.UpDownloadActive)
 					{
 						break;
 					}
 					double value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx_GTB_0_PARAM34_PIPEDIAMETER__ParamValueAttr, idx)).GetValueAnyType());
-					double converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					double converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam_GTB_0_PARAM34_PIPEDIAMETER, idx, converted, null);
 					break;
 				}
 				default:
-					// The pipe diameter is discarded outside the online view, unless RefreshMode
-					// is 1.
-					if (me.m_DeviceInteraction.RefreshMode != 1)
+					// Online the pipe diameter is read again, unless RefreshMode is 1.
+					if (me.m_DeviceInteraction.RefreshMode != eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_GTB_0_PARAM34_PIPEDIAMETER, idx);
 					}
@@ -392,6 +387,36 @@ namespace DeviceDriver.AttributeComputation
 			}
 			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			me.AttributeInformObservers(attr, idx);
+		}
+
+		/// <summary>
+		/// Takes the unit index from the pipe diameter unit and its own unit list.
+		/// </summary>
+		private static void StartCompute_attrIdx_GTB_0_UNIT3_DistanceUnit_Relation_cil_unit_relation_attr_cond(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx, bool informObserver, ref ushort newUnit, ref ushort oldUnit)
+		{
+			newUnit = 0;
+			CAttrValueEnum2 unitsIndexValue = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM33_PIPEDIAMUNIT16, idx);
+			uint value = unitsIndexValue.value;
+			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(515, 8);
+			if (Attribute_const[(int)unitListAttr].StartCompute != null)
+			{
+				Attribute_const[(int)unitListAttr].StartCompute(me, unitListAttr, idx);
+			}
+			CAttrValueEnumList unitList = (CAttrValueEnumList)me.AttributeGetValue(unitListAttr, idx);
+			int itemNo = unitList.GetItem_ItemNo(value);
+			if (itemNo != -1)
+			{
+				eAttributeIdx unitAttr = (eAttributeIdx)unitList.GetItem_Label((ushort)itemNo);
+				CAttrValueStringId unitString = (CAttrValueStringId)me.AttributeGetValue(unitAttr, idx);
+				newUnit = unitString.value;
+			}
+			oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;
+			((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;
+			if (informObserver)
+			{
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
+				me.AttributeInformObservers(attr, idx);
+			}
 		}
 
 		/// <summary>
@@ -406,21 +431,20 @@ namespace DeviceDriver.AttributeComputation
 			{
 				switch (idx)
 				{
-				case eOnOfflineIdx.onIdx:
+				case eOnOfflineIdx.DEVICE_OFFLINE:
 				{
 					if (me.m_DeviceInteraction.UpDownloadActive)
 					{
 						break;
 					}
 					double value = Convert.ToDouble(((IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx_GTB_0_PARAM20_SENSOROUTVALUE__ParamValueAttr, idx)).GetValueAnyType());
-					double converted = CUnitConversion.UnitConversion(newUnit, value, oldUnit);
+					double converted = CUnitConversion.UnitConversion(oldUnit, value, newUnit);
 					me.m_DeviceInteraction.SetValue(eParamIdx.idxParam_GTB_0_PARAM20_SENSOROUTVALUE, idx, converted, null);
 					break;
 				}
 				default:
-					// The sensor output value is discarded outside the online view, unless
-					// RefreshMode is 1.
-					if (me.m_DeviceInteraction.RefreshMode != 1)
+					// Online the sensor output value is read again, unless RefreshMode is 1.
+					if (me.m_DeviceInteraction.RefreshMode != eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_GTB_0_PARAM20_SENSOROUTVALUE, idx);
 					}

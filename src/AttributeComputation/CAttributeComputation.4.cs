@@ -1,9 +1,5 @@
 using Types;
-using DeviceDriver.SDKChecks;
 using DeviceDriver.Types;
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.ExceptionHandling;
-using DeviceDriverAccess;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -21,7 +17,7 @@ namespace DeviceDriver.AttributeComputation
             // active override it.
             if (((CAttrValueSignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL5_ACTUALACTION_LOCAL, idx)).value == 999)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
             else if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
@@ -31,17 +27,17 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
             // The change flag is cleared only after the handling value is written, and observers
             // are informed last. Observers therefore see the new value with the flag already
             // reset. Informing them first would expose the old handling.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -60,7 +56,7 @@ namespace DeviceDriver.AttributeComputation
             // active. This keeps the same order as table number.
             if (((CAttrValueSignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL5_ACTUALACTION_LOCAL, idx)).value == 999)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
             else if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
@@ -70,21 +66,21 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
         }
         else
         {
-            ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+            ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
         }
 
             // Clearing the flag and notifying observers run on both branches of the level gate.
             // The read-only outcome from level 3 is also published.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -101,7 +97,7 @@ namespace DeviceDriver.AttributeComputation
         {
             if (((CAttrValueSignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL5_ACTUALACTION_LOCAL, idx)).value == 999)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
             else if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
@@ -111,21 +107,21 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
         }
         else
         {
-            ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+            ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
         }
 
             // Runs after either branch of the level gate, so observers are informed even when the
             // result is read-only.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -141,7 +137,7 @@ namespace DeviceDriver.AttributeComputation
         {
             if (((CAttrValueSignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL5_ACTUALACTION_LOCAL, idx)).value == 999)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
             else if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
@@ -151,21 +147,21 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
         }
         else
         {
-            ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+            ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
         }
 
             // Runs after either branch of the level gate. The clear comes before the notification,
             // as in the other handlers.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -186,16 +182,16 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
             // Flag clearing and notification follow the assignment on both the read-write and
             // read-only paths.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -214,14 +210,14 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -240,14 +236,14 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -265,14 +261,14 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -290,14 +286,14 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -315,14 +311,14 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -340,14 +336,14 @@ namespace DeviceDriver.AttributeComputation
                  ((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == 33123)) ||
                  ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadWriteHandSpecific;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandlingReadOnly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags.AF_EXTERNAL_INFO_CHANGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
     }

@@ -1,6 +1,5 @@
 // handle global datas
 using DeviceDriver.Types;
-using DeviceDriver.DeviceInteraction;
 using Types;
 
 namespace DeviceDriver.AttributeComputation
@@ -31,15 +30,15 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
             // Flag 4 is cleared in both branches, after the handling has been written. It stays
             // set if one of the parameter reads above throws.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             // Observers are informed last, once the handling value and flag 4 are both settled.
             // Within this call they never see the new handling with the flag still set.
             me.AttributeInformObservers(attr, idx);
@@ -67,13 +66,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -98,13 +97,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -128,13 +127,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -157,13 +156,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -188,13 +187,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -217,13 +216,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -246,13 +245,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -277,13 +276,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -306,13 +305,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -335,13 +334,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -366,13 +365,13 @@ namespace DeviceDriver.AttributeComputation
                 )
             {
 				// writable
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)3;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_WRITE;    // ReadWriteLocalPurple (hide subcomponents of compound local=1   
             }
             else
             {
-				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  (eHandling)(1);    // ReadOnlyGrey (hide subcomponents of compound local=1
+				(((CAttrValueHandling) me.AttributeGetValue(attr, idx))).value =  eHandling.HANDLING_READ_ONLY;    // ReadOnlyGrey (hide subcomponents of compound local=1
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags) 4); // att_flag_CALCED
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending); // att_flag_CALCED
             me.AttributeInformObservers(attr, idx);
         }
 

@@ -1,4 +1,3 @@
-using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
 using Types;
 
@@ -43,7 +42,7 @@ namespace DeviceDriver.AttributeComputation
             // The value is written first, then the user-entered flag is cleared, then observers
             // are informed. Keeping this order means observers only ever see the computed value,
             // with the flag already removed.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             // Observers are notified unconditionally, so each recomputation raises a notification
             // even if the result is unchanged.
             me.AttributeInformObservers(attr, idx);
@@ -59,7 +58,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1)) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -72,7 +71,7 @@ namespace DeviceDriver.AttributeComputation
             if ((((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 0) || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 1)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -85,7 +84,7 @@ namespace DeviceDriver.AttributeComputation
             if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 0) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -100,7 +99,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1)) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -114,7 +113,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 1)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -126,7 +125,7 @@ namespace DeviceDriver.AttributeComputation
             if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 0) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -138,7 +137,7 @@ namespace DeviceDriver.AttributeComputation
             if ((((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 0) || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 1)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -153,7 +152,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -167,7 +166,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -180,7 +179,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -194,7 +193,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -207,7 +206,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -220,7 +219,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -234,7 +233,7 @@ namespace DeviceDriver.AttributeComputation
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_GTB_0_PARAM29_MEASUREMENTMODE, idx)).value == 3)) 
  || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == 1))) ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -260,7 +259,7 @@ namespace DeviceDriver.AttributeComputation
             else ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
             // As in the other methods, the user-entered flag is cleared after the value is written
             // and before observers are told.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eUserEntered);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
     }

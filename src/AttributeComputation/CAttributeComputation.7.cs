@@ -1,18 +1,8 @@
-using CW.DD.Shared;  // namespace containing the DD-method interfaces
 
-using CWDDAttributeComputationToolKit;
-using DD.SDKFF_Protocol;
-using CWPMDeviceSerialTypeLib;
-using CWCore;
-using CWCoreProtocol;
 
-using System.Windows.Forms;
 
-using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
-using DeviceDriver.Types.FF_AbstractionTypes;
 using Types;
-using Base_CWDefinition;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -38,7 +28,7 @@ namespace DeviceDriver.AttributeComputation
             // The result is written first, and only then is the temporary-invalid flag cleared.
             // This way the attribute is never marked valid while it still holds the previous
             // result.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             // Observers are told last, so they read both the new boolean and the cleared flag.
             // Moving this call above the flag removal would show them a value still flagged
             // invalid.
@@ -60,7 +50,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
             // The flag is cleared only after the value is assigned, so the attribute is never
             // flagged valid with a stale result.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         private static void StartCompute_attrIdx_GTB_0_PARAM56_LINTEMPCOEFF_cil_validity_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -71,7 +61,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         private static void StartCompute_attrIdx_GTB_0_PARAM57_SQUARETEMPCOEFF_cil_validity_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -83,7 +73,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -100,7 +90,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         private static void StartCompute_attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_validity_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -113,7 +103,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         private static void StartCompute_attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_validity_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -124,7 +114,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         private static void StartCompute_attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_validity_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -135,7 +125,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         private static void StartCompute_attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_validity_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -147,7 +137,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -162,7 +152,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -178,7 +168,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = true;
             else
                 (((CAttrValueBoolean)(me.AttributeGetValue(attr, idx))).value) = false;
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags.tAttributeFlag_InvalidTemporary));
+            me.AttributeDelFlags(attr, idx, (tAttributeFlags.AttrFlag_ComputePending));
             me.AttributeInformObservers(attr, idx);
         }
     }

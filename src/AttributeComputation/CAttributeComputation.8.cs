@@ -6,15 +6,11 @@
 #define _hostedByDDMethodEngine
 #define _deviceDriverProcess
 
-using DeviceDriver.CWBaseWrapper;
 using DeviceDriver.Types;
 
 using Types;
-using DBTypes;
 
-using System.Runtime.CompilerServices;
 
-using CWBaseDefinitions;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -65,7 +61,7 @@ namespace DeviceDriver.AttributeComputation
 			// AttrStateValid is cleared only after the new Boolean has been written. Observers are
 			// notified afterwards, so anything they read already carries both the new value and
 			// the cleared flag.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrStateValid);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// This runs on both branches, so observers are told even when the result has not
 			// changed.
 			me.AttributeInformObservers(attr, idx);
@@ -108,7 +104,7 @@ namespace DeviceDriver.AttributeComputation
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 			// Clearing AttrStateValid comes after the value is set and before observers are told,
 			// the same order as in the linearisation method.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrStateValid);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Notification happens whether the result is true or false.
 			me.AttributeInformObservers(attr, idx);
 		}
@@ -148,7 +144,7 @@ namespace DeviceDriver.AttributeComputation
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
 			// This keeps the same order as the other two methods: write the value, clear
 			// AttrStateValid, then inform observers.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrStateValid);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Observers are informed on every run, including when the result is false.
 			me.AttributeInformObservers(attr, idx);
 		}

@@ -64,7 +64,7 @@ namespace DeviceDriver.AttributeComputation
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// The flag is cleared only after the result is stored. A reader that checks the flag
 			// therefore never sees it removed while the old value is still in place.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Observers are informed last, so they see both the new value and the cleared flag.
 			// Moving this above the assignment would hand them the stale result.
 			me.AttributeInformObservers(attr, idx);
@@ -92,7 +92,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Same order as elsewhere: store the result, clear the computed flag, then notify.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Notification comes after the flag change so that observers read a finished state.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_validity_attr 
@@ -122,7 +122,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Cleared after the value is written, matching the other validity computations.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Observers run last and see the final value.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM70_SPANTIME_cil_validity_attr 
@@ -151,7 +151,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Flag removal follows the assignment so the value is complete first.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Notification stays last.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_validity_attr 
@@ -180,7 +180,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Flag is cleared only once the result is stored.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Observers are informed after the flag change.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_validity_attr 
@@ -210,7 +210,7 @@ namespace DeviceDriver.AttributeComputation
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Store, then clear the flag, then notify; this order is the same in every method
 			// here.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Observers see the cleared flag and the new value.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_validity_attr 
@@ -238,7 +238,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Flag is cleared after the assignment.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Notification is the final step.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_validity_attr 
@@ -263,7 +263,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Flag is cleared once the value is set.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Observers are informed last.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_validity_attr 
@@ -286,7 +286,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Flag is cleared after the result is stored.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Notification comes after the flag change.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_validity_attr 
@@ -309,7 +309,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Flag is cleared after the assignment.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Observers run last.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_validity_attr 
@@ -356,7 +356,7 @@ namespace DeviceDriver.AttributeComputation
 				(me.AttributeGetValue(attr,idx) as CAttrValueBoolean).value = false;
 			// Every branch above stores a value before this point, so the flag is cleared on all
 			// paths.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ValueIsComputed);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
 			// Observers are informed once, after the selected branch has written its result.
 			me.AttributeInformObservers(attr, idx);
 		}//end <- private StartCompute_attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_validity_attr 

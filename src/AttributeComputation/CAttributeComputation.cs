@@ -1,4 +1,3 @@
-using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
 using Types;
 
@@ -7,9 +6,9 @@ namespace DeviceDriver.AttributeComputation
     public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
     {
         /// <summary>
-        /// Handling for the scale-units attribute. It is read-only during a download, or when the
-        /// dataset is invalid or locked in manual mode while a listed operation code is set.
-        /// Otherwise it is read-write. Manual mode is taken from the analog input block here, not
+        /// Handling for the scale-units attribute. It is read-write during a download, or when the
+        /// dataset is invalid or unlocked in manual mode while a listed operation code is set.
+        /// Otherwise it is read-only. Manual mode is taken from the analog input block here, not
         /// from the block used by the date attributes.
         /// </summary>
         static private void StartCompute_attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
@@ -23,8 +22,8 @@ namespace DeviceDriver.AttributeComputation
 
             // Because && binds tighter than ||, this reads as ((dataset invalid OR (write lock on
             // AND manual mode)) AND operation code is one of the three) OR download active. An
-            // invalid dataset or a lock alone does not give read-only unless one of the listed
-            // operation codes is also set. An active download always gives read-only. Regroup
+            // invalid dataset or the lock alone does not give read-write unless one of the listed
+            // operation codes is also set. An active download always gives read-write. Regroup
             // these terms only with explicit brackets, or the result changes.
             if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)eDatasetState.DATASETSTATE_INVALID) ||
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)eWriteLock.WRITE_LOCK_ON &&
@@ -34,16 +33,16 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == cOperationCodePDPA)) ||
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (int)eDownloadActive.DOWNLOAD_YES))
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
             // The compute flag is cleared before observers are told, so any observer that checks
             // the flags during notification sees the handling as already worked out.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_COMPUTE);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             // Observers are told every time, even when the handling value is the same as before.
             me.AttributeInformObservers(attr, idx);
         }
@@ -67,14 +66,14 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == cOperationCodePDPA)) ||
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (int)eDownloadActive.DOWNLOAD_YES))
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
             }
 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_COMPUTE);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -98,7 +97,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == (int)eUploadActive.UPLOAD_YES))
             {
                 // Reached only during a transfer. If the download flag is set, the last term
-                // always gives read-only. With only an upload running, the result depends on
+                // always gives read-write. With only an upload running, the result depends on
                 // dataset state, lock, mode and operation code.
                 if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)eDatasetState.DATASETSTATE_INVALID) ||
                     (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)eWriteLock.WRITE_LOCK_ON &&
@@ -108,11 +107,11 @@ namespace DeviceDriver.AttributeComputation
                     (((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == cOperationCodePDPA)) ||
                     (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (int)eDownloadActive.DOWNLOAD_YES))
                 {
-                    ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
+                    ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
                 }
                 else
                 {
-                    ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
+                    ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
                 }
             }
             else
@@ -192,18 +191,18 @@ namespace DeviceDriver.AttributeComputation
                     (((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == cOperationCodePDPA)) ||
                     (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (int)eDownloadActive.DOWNLOAD_YES))
                     {
-                        ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
+                        ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
                     }
                     else
                     {
-                        ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
+                        ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
                     }
                 }
             }
 
             // As for the other attributes: the flag is cleared first, then observers are told.
             // This runs on every path, including the transfer branch.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_COMPUTE);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -224,7 +223,7 @@ namespace DeviceDriver.AttributeComputation
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (int)eDownloadActive.DOWNLOAD_YES) ||
                 (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL2_UPLOAD_ACTIVE, idx)).value == (int)eUploadActive.UPLOAD_YES))
             {
-                // Download active always gives read-only here. Upload alone falls through to the
+                // Download active always gives read-write here. Upload alone falls through to the
                 // dataset, lock, mode and operation-code test.
                 if (((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)eDatasetState.DATASETSTATE_INVALID) ||
                     (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)eWriteLock.WRITE_LOCK_ON &&
@@ -234,11 +233,11 @@ namespace DeviceDriver.AttributeComputation
                     (((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == cOperationCodePDPA)) ||
                     (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (int)eDownloadActive.DOWNLOAD_YES))
                 {
-                    ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
+                    ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
                 }
                 else
                 {
-                    ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
+                    ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
                 }
             }
             else
@@ -318,18 +317,18 @@ namespace DeviceDriver.AttributeComputation
                     (((CAttrValueUnsignedInteger2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM83_OPERATIONCODEFFPA, idx)).value == cOperationCodePDPA)) ||
                     (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (int)eDownloadActive.DOWNLOAD_YES))
                     {
-                        ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
+                        ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
                     }
                     else
                     {
-                        ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_WRITE;
+                        ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HANDLING_READ_ONLY;
                     }
                 }
             }
 
             // Clearing the compute flag marks the attribute as worked out. Observers are told
             // after that, on every branch.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AF_COMPUTE);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_ComputePending);
             me.AttributeInformObservers(attr, idx);
         }
     }

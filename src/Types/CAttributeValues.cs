@@ -48,7 +48,7 @@ namespace DeviceDriver.Types
    /// Base for wrappers around one scalar value. The members that only call Fail must be overridden
    /// by any subclass that is meant to answer them.
    /// </summary>
-   public abstract class CAttrValueSingleValueBase : CAttributeValueBase, IAttrValueSingleValueBase
+   public abstract partial class CAttrValueSingleValueBase : CAttributeValueBase, IAttrValueSingleValueBase
    {
       public abstract System.ValueType GetValueAnyType();
       public abstract String GetValueString();
@@ -146,7 +146,7 @@ namespace DeviceDriver.Types
    /// List attribute holding one flag set per item. The item count is the length of myFlags, so
    /// myFlags must be assigned before any member is used.
    /// </summary>
-   public class CAttrValueListValueBase : CAttributeValueBase, IAttrValueListValueBase
+   public partial class CAttrValueListValueBase : CAttributeValueBase, IAttrValueListValueBase
    {
       internal tListItemFlags[] myFlags;
 

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using DeviceDriver.DeviceInteraction;
+using DeviceDriver.Types;
+using SDKFFPROTOCOLLib;
+using Types;
+
+namespace DeviceDriver.AttributeComputation
+{
+   /// <summary>
+   /// The attribute computation of one driver: the attributes are produced by the computations
+   /// and the device interaction, and consumed by observers and device methods.
+   /// </summary>
+   public class CProducerConsumer : CAttributeComputation
+   {
+      internal CProducerConsumer(ISDKFFFmsService service)
+      {
+         m_DeviceInteraction = new CDeviceInteraction(service, this);
+      }
+
+      /// <summary>The observer is called whenever the attribute is told to its observers.</summary>
+      internal void StartObserve(eAttributeIdx attr, eOnOfflineIdx idx, tObserverCallBack observer)
+      {
+         lock (m_Observers)
+         {
+            List<tObserverCallBack> list;
+            if (!m_Observers[(int)idx].TryGetValue(attr, out list))
+               m_Observers[(int)idx][attr] = list = new List<tObserverCallBack>();
+            list.Add(observer);
+         }
+      }
+
+      internal void StopObserve(eAttributeIdx attr, eOnOfflineIdx idx, tObserverCallBack observer)
+      {
+         lock (m_Observers)
+         {
+            List<tObserverCallBack> list;
+            if (m_Observers[(int)idx].TryGetValue(attr, out list))
+               list.Remove(observer);
+         }
+      }
+   }
+}
