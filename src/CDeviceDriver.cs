@@ -129,6 +129,32 @@ namespace DeviceDriver
       }
 
       /// <summary>
+      /// Starts the device method of this DD name on the current side with its dialog; false when
+      /// there is no such method. The callback gets its outcome.
+      /// </summary>
+      internal bool RunMethod(string ddName, tMethodExecCallBack callback)
+      {
+         foreach (DDMethods.CDDMethod.tMethod_const m in DDMethods.CDDMethod.allMethods_const)
+            if (m.name == ddName)
+            {
+               AttributeComputation.TriggerMethodExecute(m.DefinitionAttribute, Side, true, true, callback);
+               return true;
+            }
+         return false;
+      }
+
+      /// <summary>The bytes of a string (code page 1252).</summary>
+      internal static object ConvertStringToByteArray(string value)
+      {
+         return System.Text.Encoding.GetEncoding(1252).GetBytes(value);
+      }
+
+      internal static string ConvertByteArrayToString(byte[] value)
+      {
+         return System.Text.Encoding.GetEncoding(1252).GetString(value);
+      }
+
+      /// <summary>
       /// Reports a failure that the caller goes on from.
       /// </summary>
       internal static void Fail(string message, ILog logger)

@@ -51,6 +51,8 @@ namespace DeviceDriver.AttributeComputation
          get { return m_DeviceInteraction; }
       }
 
+      public CSDKModule SDKModule { get; } = new CSDKModule();
+
       internal int GetInstanceNo()
       {
          return m_InstanceNo;

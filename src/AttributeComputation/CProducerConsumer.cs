@@ -29,6 +29,22 @@ namespace DeviceDriver.AttributeComputation
          }
       }
 
+      /// <summary>
+      /// Starts the device method of this definition attribute on its own thread; the callback
+      /// gets SUCCEEDED or FAILED when it has ended.
+      /// </summary>
+      internal void TriggerMethodExecute(eAttributeIdx attr, eOnOfflineIdx idx, bool allowGUIAccess, bool allowGUILock, tMethodExecCallBack callback)
+      {
+         tStartCompute method = DDMethods.CDDMethod.GetMethod(attr);
+         if (method == null)
+         {
+            CDeviceDriver.Fail("no device method at " + attr, null);
+            callback?.Invoke(eMethodExecStatus.FAILED);
+            return;
+         }
+         new DDMethods.CDDMethodThread(method, this, attr, idx, allowGUIAccess, allowGUILock, callback);
+      }
+
       internal void StopObserve(eAttributeIdx attr, eOnOfflineIdx idx, tObserverCallBack observer)
       {
          lock (m_Observers)

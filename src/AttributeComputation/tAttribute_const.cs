@@ -75,6 +75,7 @@ namespace DeviceDriver.AttributeComputation
    internal interface IAttributeComputationDirect_ForDDMethods
    {
       DeviceInteraction.CDeviceInteraction DeviceInteraction { get; }
+      CSDKModule SDKModule { get; }
       IAttributeValueBase AttributeGetValue(eAttributeIdx attr, eOnOfflineIdx idx);
       IAttributeValueBase TriggerObserve(eAttributeIdx attr, eOnOfflineIdx idx, out tAttributeFlags attrFlags, out tParamFlags paramFlags);
    }

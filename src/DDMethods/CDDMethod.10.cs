@@ -2,15 +2,11 @@ namespace DeviceDriver.DDMethods
 {
 	using System;
 	using DeviceDriver.Types;
-	using System.Text;
 	
 	using global::Types;
-	using SdkAdapter;
 
 	using DeviceDriver.AttributeComputation;
 	using DeviceDriver.AttributeIdTable;
-	using DeviceDriver.CCommands;
-	using DeviceDriver.CommonTypes;
 
 	/// <summary>
 	/// Common basetype for all DD-Methods
@@ -1027,55 +1023,55 @@ namespace DeviceDriver.DDMethods
 				case (int)eBIRC.BLTIN_SUCCESS:							 
 					Message = "Success";												
 					break; 
-				case (int)eBIRC.BLTIN_OUT_OF_MEMORY:						
+				case (int)eBIRC.BLTIN_NO_MEMORY:						
 					Message = "Out of memory.";
 					break; 
-				case (int)eBIRC.BLTIN_CANNOT_FIND_VAR:					
+				case (int)eBIRC.BLTIN_BAD_ID:					
 					Message = "Cannot find variable.";
 					break; 
 				case (int)eBIRC.BLTIN_VAR_NOT_FOUND:						
 					Message = "Specified Item or Member ID does not exist.";
 					break; 
-				case (int)eBIRC.BLTIN_NO_VALUE:							 		
+				case (int)eBIRC.BLTIN_NO_DATA_TO_SEND:							 		
 					Message = "No value to send to device.";
 					break; 
 				case (int)eBIRC.BLTIN_WRONG_DATA_TYPE:					 
 					Message = "Wrong variable type for builtin.";
 					break; 
-				case (int)eBIRC.BLTIN_NO_RESPONSE_CODE:					 
+				case (int)eBIRC.BLTIN_NO_RESP_CODES:					 
 					Message = "Item type does not have response codes.";
 					break; 
-				case (int)eBIRC.BLTIN_INVALID_METHOD_ID:					
+				case (int)eBIRC.BLTIN_BAD_METHOD_ID:					
 					Message = "Invalid method ID.";
 					break; 
 				case (int)eBIRC.BLTIN_BUFFER_TOO_SMALL:					 
 					Message = "Supplied buffer for starting string is too small.";
 					break; 
-				case (int)eBIRC.BLTIN_CANNOT_READ_VAR:					 
+				case (int)eBIRC.BLTIN_CANNOT_READ_VARIABLE:					 
 					Message = "Cannot read the specified variable.";
 					break; 
-				case (int)eBIRC.BLTIN_BAD_PROMPT_STRING:					 
+				case (int)eBIRC.BLTIN_INVALID_PROMPT:					 
 					Message = "Bad prompt string.";
 					break; 
-				case (int)eBIRC.BLTIN_NO_MSG_VALUE:						
+				case (int)eBIRC.BLTIN_NO_LANGUAGE_STRING:						
 					Message = "No valid string for current language.";
 					break; 
 				case (int)eBIRC.BLTIN_DDS_ERROR:							 
 					Message = "A DDS error has occurred.";
 					break; 
-				case (int)eBIRC.BLTIN_BUILTIN_ABORTED_BY_RESPONSE_CODE:
+				case (int)eBIRC.BLTIN_FAIL_RESPONSE_CODE:
 					Message = "Response code received from the device caused builtin to fail.";
 					break; 
-				case (int)eBIRC.BLTIN_BUILTIN_ABORTED_BY_COMM_ERROR:	
+				case (int)eBIRC.BLTIN_FAIL_COMM_ERROR:	
 					Message = "Communication error caused builtin to fail.";
 					break; 
-				case (int)eBIRC.BLTIN_BUILTIN_NOT_IMPLEMENTED:			
+				case (int)eBIRC.BLTIN_NOT_IMPLEMENTED:			
 					Message = "Builtin function not yet implemented.";
 					break; 
-				case (int)eBIRC.BLTIN_WRONG_ITEM_TYPE:					 
+				case (int)eBIRC.BLTIN_BAD_ITEM_TYPE:					 
 					Message = "Wrong item type for builtin.";
 					break; 
-				case (int)eBIRC.BLTIN_NOT_INITIALIZED:					
+				case (int)eBIRC.BLTIN_VALUE_NOT_SET:					
 					Message = "A variable with a DD Class of LOCAL has not been initialized before being used.";
 					break; 
 				default:

@@ -2,7 +2,6 @@ namespace DeviceDriver.DDMethods {
     using System;
     using System.Threading;
     using DeviceDriver.Types;
-    using log4net;
 
     public partial class CDDMethod {
         /// <summary>

@@ -1,12 +1,7 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Text;
-using DeviceDriver;
 using System.Threading;
-using System.IO.Ports;
-using DeviceDriver.DDBaseTypes;
-using DeviceDriver.AttributeIdTable;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeComputation;
 using log4net;
@@ -639,15 +634,15 @@ namespace DeviceDriver.DDMethods
 
             // Other value types leave BLTIN_VALUE_NOT_SET; a double too large for a float becomes
             // infinity rather than failing.
-            if (val is Types.CParamValueReal4)
+            if (val is Types.CAttrValueReal4)
             {
                 rc = eBIRC.BLTIN_SUCCESS;
-                (val as Types.CParamValueReal4).value = System.Convert.ToSingle(value);
+                (val as Types.CAttrValueReal4).value = System.Convert.ToSingle(value);
             }
-            else if (val is Types.CParamValueReal8)
+            else if (val is Types.CAttrValueReal8)
             {
                 rc = eBIRC.BLTIN_SUCCESS;
-                (val as Types.CParamValueReal8).value = value;
+                (val as Types.CAttrValueReal8).value = value;
             }
 
 			return (int)rc;
@@ -668,15 +663,15 @@ namespace DeviceDriver.DDMethods
             // backup
             AppendToBackup(context, id, member_id, val.GetValueBytes());
 
-            if (val is Types.CParamValueReal4)
+            if (val is Types.CAttrValueReal4)
             {
                 rc = eBIRC.BLTIN_SUCCESS;
-                (val as Types.CParamValueReal4).value = System.Convert.ToSingle(value);
+                (val as Types.CAttrValueReal4).value = System.Convert.ToSingle(value);
             }
-            else if (val is Types.CParamValueReal8)
+            else if (val is Types.CAttrValueReal8)
             {
                 rc = eBIRC.BLTIN_SUCCESS;
-                (val as Types.CParamValueReal8).value = value;
+                (val as Types.CAttrValueReal8).value = value;
             }
 
 			return (int)rc;
@@ -815,7 +810,7 @@ namespace DeviceDriver.DDMethods
             eBIRC rc = eBIRC.BLTIN_SUCCESS;
             // Offline there is nothing to read from the device, so the routine returns
             // BLTIN_SUCCESS without touching the value.
-            if (context.m_OnOffl == global::Types.eOnOfflineIdx.kOnline)
+            if (context.m_OnOffl == global::Types.eOnOfflineIdx.DEVICE_ONLINE)
             {
                 int member_index;
                 eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
@@ -953,7 +948,7 @@ namespace DeviceDriver.DDMethods
             context.m_LastAccessedMemberId = member_id;
             // Send_value
             context.m_AttributeComputation.DeviceInteraction.SetValue((Types.eParamIdx)paramIdx, context.m_OnOffl, send_value, null);
-            if (context.m_OnOffl == global::Types.eOnOfflineIdx.kOnline)
+            if (context.m_OnOffl == global::Types.eOnOfflineIdx.DEVICE_ONLINE)
             {
                 // Polls every 100 ms with no timeout, so this blocks until the device reports
                 // DEVICEVALUE_FINISHED or DEVICEVALUE_ERROR; finished is checked first when both

@@ -1,16 +1,10 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using Types;
 using System.Threading;
-using DeviceDriver.IParamValueContainer;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using CWBase.DataTypes;
-using DeviceDriver.DDMethods;
-using DeviceDriver.DeviceInteraction;
 
-using DeviceDriver.ModuleContainer;
 using DeviceDriver.AttributeIdTable;
 namespace DeviceDriver.DDMethods
 {
@@ -223,7 +217,7 @@ namespace DeviceDriver.DDMethods
 		private class ObserverCallbackReceiver
 		{
 			private readonly Queue _receivedCallbacks;
-			private readonly AutoResetEvent _ReceivedEvent;
+			private readonly Semaphore _ReceivedEvent;
 
 			/// <summary>
 			/// Hand this delegate to the observer. It only queues data and signals, so it does not
@@ -234,7 +228,7 @@ namespace DeviceDriver.DDMethods
 			public ObserverCallbackReceiver()
 			{
 				ObserverCallback = myCallBackMethod;
-				_ReceivedEvent = new AutoResetEvent(false);
+				_ReceivedEvent = new Semaphore(0, int.MaxValue);
 				_receivedCallbacks = new Queue();
 			}
 
@@ -293,7 +287,7 @@ namespace DeviceDriver.DDMethods
 					_receivedCallbacks.Enqueue(Attr);
 					_receivedCallbacks.Enqueue(Status);
 				}
-				_ReceivedEvent.Set();
+				_ReceivedEvent.Release();
 			}
 		}
 	}

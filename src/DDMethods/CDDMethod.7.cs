@@ -3,7 +3,6 @@ using System;
 using System.Threading;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using DeviceDriver;
 using Types;
 
 namespace DeviceDriver.DDMethods
@@ -77,7 +76,7 @@ namespace DeviceDriver.DDMethods
 		               display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		               break;
 		            case 1814:
-		               display_comm_error(CTX,(int) get_comm_error(CTX));
+		               display_comm_error(CTX,get_comm_error(CTX));
 		               break;
 		            case 1812:
 		               // The 256 passed here must match the length of acknowledgement_table, which
@@ -100,7 +99,7 @@ namespace DeviceDriver.DDMethods
 		               display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		               break;
 		            case 1814:
-		               display_comm_error(CTX,(int) get_comm_error(CTX));
+		               display_comm_error(CTX,get_comm_error(CTX));
 		               break;
 		            case 1812:
 		               get_dds_error(CTX,acknowledgement_table, 256);
@@ -121,7 +120,7 @@ namespace DeviceDriver.DDMethods
 		               display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		               break;
 		            case 1814:
-		               display_comm_error(CTX,(int) get_comm_error(CTX));
+		               display_comm_error(CTX,get_comm_error(CTX));
 		               break;
 		            case 1812:
 		               get_dds_error(CTX,acknowledgement_table, 256);
@@ -140,7 +139,7 @@ namespace DeviceDriver.DDMethods
 		               display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		               break;
 		            case 1814:
-		               display_comm_error(CTX,(int) get_comm_error(CTX));
+		               display_comm_error(CTX,get_comm_error(CTX));
 		               break;
 		            case 1812:
 		               get_dds_error(CTX,acknowledgement_table, 256);
@@ -169,7 +168,7 @@ namespace DeviceDriver.DDMethods
 		                  display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		                  break;
 		               case 1814:
-		                  display_comm_error(CTX,(int) get_comm_error(CTX));
+		                  display_comm_error(CTX,get_comm_error(CTX));
 		                  break;
 		               case 1812:
 		                  get_dds_error(CTX,acknowledgement_table, 256);
@@ -191,7 +190,7 @@ namespace DeviceDriver.DDMethods
 		                  display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		                  break;
 		               case 1814:
-		                  display_comm_error(CTX,(int) get_comm_error(CTX));
+		                  display_comm_error(CTX,get_comm_error(CTX));
 		                  break;
 		               case 1812:
 		                  get_dds_error(CTX,acknowledgement_table, 256);
@@ -212,7 +211,7 @@ namespace DeviceDriver.DDMethods
 		                  display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		                  break;
 		               case 1814:
-		                  display_comm_error(CTX,(int) get_comm_error(CTX));
+		                  display_comm_error(CTX,get_comm_error(CTX));
 		                  break;
 		               case 1812:
 		                  get_dds_error(CTX,acknowledgement_table, 256);
@@ -231,7 +230,7 @@ namespace DeviceDriver.DDMethods
 		                  display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		                  break;
 		               case 1814:
-		                  display_comm_error(CTX,(int) get_comm_error(CTX));
+		                  display_comm_error(CTX,get_comm_error(CTX));
 		                  break;
 		               case 1812:
 		                  get_dds_error(CTX,acknowledgement_table, 256);
@@ -256,7 +255,7 @@ namespace DeviceDriver.DDMethods
 		                     display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		                     break;
 		                  case 1814:
-		                     display_comm_error(CTX,(int) get_comm_error(CTX));
+		                     display_comm_error(CTX,get_comm_error(CTX));
 		                     break;
 		                  case 1812:
 		                     get_dds_error(CTX,acknowledgement_table, 256);
@@ -275,7 +274,7 @@ namespace DeviceDriver.DDMethods
 		                     display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		                     break;
 		                  case 1814:
-		                     display_comm_error(CTX,(int) get_comm_error(CTX));
+		                     display_comm_error(CTX,get_comm_error(CTX));
 		                     break;
 		                  case 1812:
 		                     get_dds_error(CTX,acknowledgement_table, 256);
@@ -296,7 +295,7 @@ namespace DeviceDriver.DDMethods
 		                     display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		                     break;
 		                  case 1814:
-		                     display_comm_error(CTX,(int) get_comm_error(CTX));
+		                     display_comm_error(CTX,get_comm_error(CTX));
 		                     break;
 		                  case 1812:
 		                     get_dds_error(CTX,acknowledgement_table, 256);
@@ -315,7 +314,7 @@ namespace DeviceDriver.DDMethods
 		                     display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		                     break;
 		                  case 1814:
-		                     display_comm_error(CTX,(int) get_comm_error(CTX));
+		                     display_comm_error(CTX,get_comm_error(CTX));
 		                     break;
 		                  case 1812:
 		                     get_dds_error(CTX,acknowledgement_table, 256);
@@ -342,7 +341,7 @@ namespace DeviceDriver.DDMethods
 		               display_response_code(CTX,(uint)expressionResult[0],(uint)item_id[0],(uint)RES_CODE);
 		               break;
 		            case 1814:
-		               display_comm_error(CTX,(int) get_comm_error(CTX));
+		               display_comm_error(CTX,get_comm_error(CTX));
 		               break;
 		            case 1812:
 		               get_dds_error(CTX,acknowledgement_table, 256);

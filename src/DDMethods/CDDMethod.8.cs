@@ -1,7 +1,5 @@
 using System;
 using System.Threading;
-using CommonTypes;
-using Types;
 
 namespace DeviceDriver.DDMethods {
 #pragma warning disable

@@ -1,9 +1,5 @@
-using DeviceDriver;
 using DeviceDriver.Types;
 using System;
-using System.Threading;
-using DeviceDriver.DDMethods;
-using DeviceDriver.NonSpecIETFTypes;
 using DeviceDriver.AttributeComputation;
 
 namespace DeviceDriver.DDMethods

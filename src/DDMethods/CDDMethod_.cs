@@ -1,10 +1,7 @@
 using System;
-using System.Threading;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
 using global::Types;
-using _AttributeIdx = DeviceDriver.Types.eAttributeIdx;
-using _AttributeBaseIdx = DeviceDriver.Types.eAttributeBaseIdx;
 
 namespace DeviceDriver.DDMethods
 {

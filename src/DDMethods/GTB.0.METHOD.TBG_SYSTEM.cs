@@ -95,7 +95,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 // sz_einheit is reused as the buffer for the DDS error text. The
                                 // length passed here must stay equal to the 256-element array
@@ -120,7 +120,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -152,7 +152,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -172,7 +172,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -199,7 +199,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -229,7 +229,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -247,7 +247,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -272,7 +272,7 @@ namespace DeviceDriver.DDMethods
                                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                             case 1814:
-                                                display_comm_error(context,(int)get_comm_error(context));break;
+                                                display_comm_error(context,get_comm_error(context));break;
                                             case 1812:
                                                 get_dds_error(context,sz_einheit, (int)256);
                                                 get_acknowledgement(context,sz_einheit,
@@ -290,7 +290,7 @@ namespace DeviceDriver.DDMethods
                                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                             case 1814:
-                                                display_comm_error(context,(int)get_comm_error(context));break;
+                                                display_comm_error(context,get_comm_error(context));break;
                                             case 1812:
                                                 get_dds_error(context,sz_einheit, (int)256);
                                                 get_acknowledgement(context,sz_einheit,
@@ -316,7 +316,7 @@ namespace DeviceDriver.DDMethods
                                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                             case 1814:
-                                                display_comm_error(context,(int)get_comm_error(context));break;
+                                                display_comm_error(context,get_comm_error(context));break;
                                             case 1812:
                                                 get_dds_error(context,sz_einheit, (int)256);
                                                 get_acknowledgement(context,sz_einheit,
@@ -334,7 +334,7 @@ namespace DeviceDriver.DDMethods
                                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                             case 1814:
-                                                display_comm_error(context,(int)get_comm_error(context));break;
+                                                display_comm_error(context,get_comm_error(context));break;
                                             case 1812:
                                                 get_dds_error(context,sz_einheit, (int)256);
                                                 get_acknowledgement(context,sz_einheit,
@@ -381,7 +381,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -399,7 +399,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -438,7 +438,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -456,7 +456,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -476,7 +476,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -508,7 +508,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -526,7 +526,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -544,7 +544,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -581,7 +581,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -620,7 +620,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -640,7 +640,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -665,7 +665,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -685,7 +685,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,
@@ -712,7 +712,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -730,7 +730,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -750,7 +750,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -768,7 +768,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -788,7 +788,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -806,7 +806,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -826,7 +826,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -844,7 +844,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -864,7 +864,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -882,7 +882,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -910,7 +910,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -961,7 +961,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1039,7 +1039,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1057,7 +1057,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1077,7 +1077,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1095,7 +1095,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1115,7 +1115,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1133,7 +1133,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1153,7 +1153,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1171,7 +1171,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1191,7 +1191,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1209,7 +1209,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1234,7 +1234,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -1252,7 +1252,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -1278,7 +1278,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1296,7 +1296,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1315,7 +1315,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1333,7 +1333,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1352,7 +1352,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1370,7 +1370,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1389,7 +1389,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1407,7 +1407,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1426,7 +1426,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1444,7 +1444,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1471,7 +1471,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1517,7 +1517,7 @@ namespace DeviceDriver.DDMethods
                                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                             case 1814:
-                                                display_comm_error(context,(int)get_comm_error(context));break;
+                                                display_comm_error(context,get_comm_error(context));break;
                                             case 1812:
                                                 get_dds_error(context,sz_einheit, (int)256);
                                                 get_acknowledgement(context,sz_einheit,
@@ -1582,7 +1582,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1600,7 +1600,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1619,7 +1619,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1637,7 +1637,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1656,7 +1656,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1674,7 +1674,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1693,7 +1693,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1711,7 +1711,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1730,7 +1730,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1748,7 +1748,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1788,7 +1788,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -1820,7 +1820,7 @@ namespace DeviceDriver.DDMethods
                                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                             case 1814:
-                                                display_comm_error(context,(int)get_comm_error(context));break;
+                                                display_comm_error(context,get_comm_error(context));break;
                                             case 1812:
                                                 get_dds_error(context,sz_einheit, (int)256);
                                                 get_acknowledgement(context,sz_einheit,
@@ -1839,7 +1839,7 @@ namespace DeviceDriver.DDMethods
                                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                             case 1814:
-                                                display_comm_error(context,(int)get_comm_error(context));break;
+                                                display_comm_error(context,get_comm_error(context));break;
                                             case 1812:
                                                 get_dds_error(context,sz_einheit, (int)256);
                                                 get_acknowledgement(context,sz_einheit,
@@ -1876,7 +1876,7 @@ namespace DeviceDriver.DDMethods
                                     get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                     display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                 case 1814:
-                                    display_comm_error(context,(int)get_comm_error(context));break;
+                                    display_comm_error(context,get_comm_error(context));break;
                                 case 1812:
                                     get_dds_error(context,sz_einheit, (int)256);
                                     get_acknowledgement(context,sz_einheit,
@@ -1906,7 +1906,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1926,7 +1926,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1949,7 +1949,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1967,7 +1967,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -1991,7 +1991,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -2009,7 +2009,7 @@ namespace DeviceDriver.DDMethods
                                             get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                             display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                         case 1814:
-                                            display_comm_error(context,(int)get_comm_error(context));break;
+                                            display_comm_error(context,get_comm_error(context));break;
                                         case 1812:
                                             get_dds_error(context,sz_einheit, (int)256);
                                             get_acknowledgement(context,sz_einheit,
@@ -2034,7 +2034,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -2052,7 +2052,7 @@ namespace DeviceDriver.DDMethods
                                         get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                         display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                                     case 1814:
-                                        display_comm_error(context,(int)get_comm_error(context));break;
+                                        display_comm_error(context,get_comm_error(context));break;
                                     case 1812:
                                         get_dds_error(context,sz_einheit, (int)256);
                                         get_acknowledgement(context,sz_einheit,
@@ -2079,7 +2079,7 @@ namespace DeviceDriver.DDMethods
                                 get_response_code(context,ref ui_any_error,ref ui_item_id[0],ref ui_subindex[0]);
                                 display_response_code(context,ui_item_id[0],ui_subindex[0],ui_any_error);break;
                             case 1814:
-                                display_comm_error(context,(int)get_comm_error(context));break;
+                                display_comm_error(context,get_comm_error(context));break;
                             case 1812:
                                 get_dds_error(context,sz_einheit, (int)256);
                                 get_acknowledgement(context,sz_einheit,

@@ -683,6 +683,7 @@ namespace DeviceDriver.Types
       attrIdx___resource_block_2_0_CHAR0___res_2_character8_EXECUTION_PERIOD__ParamValueAttr = eTLO1stAttrIdx.TLOIdx_1stAttr___resource_block_2_0_CHAR0___res_2_character8_EXECUTION_PERIOD + (int)eAttributeBaseIdx.ParamValueAttr,
       attrIdx___resource_block_2_0_CHAR0___res_2_character9_NUM_OF_PARAMS__ParamValueAttr = eTLO1stAttrIdx.TLOIdx_1stAttr___resource_block_2_0_CHAR0___res_2_character9_NUM_OF_PARAMS + (int)eAttributeBaseIdx.ParamValueAttr,
       attrIdx___resource_block_2_0_LOCAL0__DDC_IsInstantiate__ParamValueAttr = eTLO1stAttrIdx.TLOIdx_1stAttr___resource_block_2_0_LOCAL0__DDC_IsInstantiate + (int)eAttributeBaseIdx.ParamValueAttr,
+      attrIdx___resource_block_2_0_LOCAL1_SIMULATION__ParamValueAttr = eTLO1stAttrIdx.TLOIdx_1stAttr___resource_block_2_0_LOCAL1_SIMULATION + (int)eAttributeBaseIdx.ParamValueAttr,
       attrIdx___resource_block_2_0_PARAM10_MANUFAC_ID__ParamValueAttr = eTLO1stAttrIdx.TLOIdx_1stAttr___resource_block_2_0_PARAM10_MANUFAC_ID + (int)eAttributeBaseIdx.ParamValueAttr,
       attrIdx___resource_block_2_0_PARAM11_DEV_TYPE__ParamValueAttr = eTLO1stAttrIdx.TLOIdx_1stAttr___resource_block_2_0_PARAM11_DEV_TYPE + (int)eAttributeBaseIdx.ParamValueAttr,
       attrIdx___resource_block_2_0_PARAM12_DEV_REV__ParamValueAttr = eTLO1stAttrIdx.TLOIdx_1stAttr___resource_block_2_0_PARAM12_DEV_REV + (int)eAttributeBaseIdx.ParamValueAttr,
@@ -790,10 +791,9 @@ namespace DeviceDriver.Types
       attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 19,
       attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 20,
       attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 21,
-      attrIdx___resource_block_2_0_LOCAL1_SIMULATION__ParamValueAttr = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 22,
-      dummy__Not_IMPLEMENTED__Computation_Not_Yip = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 23,
+      dummy__Not_IMPLEMENTED__Computation_Not_Yip = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 22,
       AttributeOffset_Lastcil_variable_type_attr = (int)eAttributeBaseIdx.AttributeOffset_Lastcil_variable_type_attr,
       /// <summary>First index after all named attributes.</summary>
-      lastAttr_plus_one = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 24
+      lastAttr_plus_one = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 23
    }
 }

@@ -4,6 +4,7 @@ using System;
 using System.Runtime.CompilerServices;
 using DeviceDriver;
 using DeviceDriver.AttributeIdTable;
+using DeviceDriver.DDMethods;
 using DeviceDriver.Types;
 using SDKFFPROTOCOLLib;
 using Types;
@@ -35,13 +36,18 @@ namespace Frame
                next += 200;
             }
             device.AddObject(start + p.address.RelativeIndex, p.address.SubIndex, p.CreateValue().GetValueBytes(), p.access == eAccessType.READWRITE);
+            if (p.param.ToString().EndsWith("MODE_BLK1_TARGET"))
+               device.AddModeRecord(start + p.address.RelativeIndex);
          }
          return device;
       }
 
       private static int Main()
       {
+         log4net.Config.BasicConfigurator.Configure();
+         ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root.Level = log4net.Core.Level.Info;
          CDeviceDriver driver = new CDeviceDriver(CreateDevice());
+         driver.AttributeComputation.SDKModule.Message += Console.WriteLine;
          string line;
          while ((line = Console.ReadLine()) != null)
          {
@@ -53,6 +59,90 @@ namespace Frame
             Console.WriteLine(Execute(driver, words[0], words.Length > 1 ? words[1] : "", words.Length > 2 ? words[2] : ""));
          }
          return 0;
+      }
+
+      private static IParamValue Gui(CDeviceDriver driver, eAttributeIdx attr)
+      {
+         return driver.AttributeComputation.DeviceInteraction.DevParameterGetValue(CAttributeIdx.ValueAttrIdx2ParamIdx(attr), eOnOfflineIdx.DEVICE_OFFLINE);
+      }
+
+      private static void SetGui(CDeviceDriver driver, eAttributeIdx attr, object value)
+      {
+         driver.AttributeComputation.DeviceInteraction.SetValue(CAttributeIdx.ValueAttrIdx2ParamIdx(attr), eOnOfflineIdx.DEVICE_OFFLINE, value, null);
+      }
+
+      /// <summary>
+      /// Runs a device method and is its dialog at the console: prints each prompt, the choices
+      /// numbered from 1 and the value to edit, and reads the answer: a choice number, a value, an
+      /// empty line for OK, or abort.
+      /// </summary>
+      internal static string Run(CDeviceDriver driver, string name, System.IO.TextReader input, System.IO.TextWriter output)
+      {
+         eMethodExecStatus? result = null;
+         eAttributeIdx promptAttr = CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_PromptMessage__ParamValueAttr;
+         tObserverCallBack showPrompt = (value, attrFlags, paramFlags, attr, side) => output.WriteLine(((IParamValue)value).GetValueString());
+         driver.AttributeComputation.StartObserve(promptAttr, eOnOfflineIdx.DEVICE_OFFLINE, showPrompt);
+         if (!driver.RunMethod(name, status => result = status))
+            return "unknown method " + name;
+         while (result == null)
+         {
+            var visible = (CMethodGUIBase.eVisibleElems)Convert.ToUInt16(Gui(driver, CMethodGUIBase.eMGUIParams.__DDC__METHODGUI_VisibleDialogElements__ParamValueAttr).GetValueAnyType());
+            bool waiting = (visible & CMethodGUIBase.eVisibleElems.Button1) != 0
+               && Convert.ToInt32(Gui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_MethodStatus_Enum__ParamValueAttr).GetValueAnyType()) == (int)CMethodGUIBase.eMethodStatus.waitingUserInput
+               && Convert.ToInt32(Gui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr).GetValueAnyType()) == (int)CMethodGUIBase.eButtonStatus.Display;
+            if (!waiting)
+            {
+               System.Threading.Thread.Sleep(20);
+               continue;
+            }
+            string edit = null;
+            if ((visible & CMethodGUIBase.eVisibleElems.Choices) != 0)
+            {
+               string[] choices = Gui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_Choices__ParamValueAttr).GetValueString().Split(';');
+               for (int i = 0; i < choices.Length; i++)
+                  output.WriteLine("  " + (i + 1) + ": " + choices[i]);
+            }
+            if ((visible & CMethodGUIBase.eVisibleElems.Edit) != 0)
+            {
+               edit = Gui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_EditField_VarName__ParamValueAttr).GetValueString();
+               eParamIdx editParam = (eParamIdx)Enum.Parse(typeof(eParamIdx), edit);
+               output.WriteLine("  value (now " + driver.AttributeComputation.DeviceInteraction.DevParameterGetValue(editParam, EditSide(driver, editParam)).GetValueString() + "):");
+            }
+            string answer = input.ReadLine();
+            if (answer == null || answer.Trim() == "abort")
+               SetGui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr, (int)CMethodGUIBase.eButtonStatus.Activated);
+            else
+            {
+               answer = answer.Trim();
+               if ((visible & CMethodGUIBase.eVisibleElems.Choices) != 0)
+                  SetGui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_ChoicesResult__ParamValueAttr, answer == "" ? "1" : answer);
+               if (edit != null && answer != "")
+               {
+                  eParamIdx editParam = (eParamIdx)Enum.Parse(typeof(eParamIdx), edit);
+                  try
+                  {
+                     driver.AttributeComputation.DeviceInteraction.SetValue(editParam, EditSide(driver, editParam), answer, null);
+                  }
+                  catch (Exception e) when (e is FormatException || e is OverflowException)
+                  {
+                     output.WriteLine("not a value: " + answer);
+                     continue;
+                  }
+               }
+               SetGui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, (int)CMethodGUIBase.eButtonStatus.Activated);
+            }
+            while (result == null && (Convert.ToInt32(Gui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr).GetValueAnyType()) == (int)CMethodGUIBase.eButtonStatus.Activated
+               || Convert.ToInt32(Gui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr).GetValueAnyType()) == (int)CMethodGUIBase.eButtonStatus.Activated))
+               System.Threading.Thread.Sleep(20);
+         }
+         driver.AttributeComputation.StopObserve(promptAttr, eOnOfflineIdx.DEVICE_OFFLINE, showPrompt);
+         return "method " + name + (result == eMethodExecStatus.SUCCEEDED ? " succeeded" : " failed");
+      }
+
+      /// <summary>A local (the edit field of a method) lives with the dialog on the offline side.</summary>
+      private static eOnOfflineIdx EditSide(CDeviceDriver driver, eParamIdx param)
+      {
+         return CAttributeIdx.allParams_const[(int)param].address == null ? eOnOfflineIdx.DEVICE_OFFLINE : driver.Side;
       }
 
       private static string Execute(CDeviceDriver driver, string command, string name, string value)
@@ -100,6 +190,13 @@ namespace Frame
                   if ((items.GetItem_Flags(i, driver, driver.Side) & tListItemFlags.ListValueFlg_Dynamic) != 0)
                      shown += " " + i;
                return name + ": items shown:" + shown;
+            case "methods":
+               string names = "";
+               foreach (DeviceDriver.DDMethods.CDDMethod.tMethod_const m in DeviceDriver.DDMethods.CDDMethod.allMethods_const)
+                  names += m.name + Environment.NewLine;
+               return names.TrimEnd();
+            case "run":
+               return Run(driver, name, Console.In, Console.Out);
             default:
                return "unknown command " + command;
          }

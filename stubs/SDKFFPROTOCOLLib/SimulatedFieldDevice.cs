@@ -20,6 +20,7 @@ namespace SDKFFPROTOCOLLib
 
       private readonly Dictionary<ulong, CObject> m_Objects = new Dictionary<ulong, CObject>();
       private readonly Dictionary<string, uint> m_Blocks = new Dictionary<string, uint>();
+      private readonly HashSet<uint> m_ModeRecords = new HashSet<uint>();
       private readonly object m_Lock = new object();
 
       private static ulong Key(uint index, uint subIndex)
@@ -35,6 +36,15 @@ namespace SDKFFPROTOCOLLib
       public void AddObject(uint index, uint subIndex, byte[] value, bool writable)
       {
          lock (m_Lock) m_Objects[Key(index, subIndex)] = new CObject { Value = (byte[])value.Clone(), Writable = writable };
+      }
+
+      /// <summary>
+      /// A block's mode record at index: the block takes the target mode (subindex 1) as its
+      /// actual mode (subindex 2) as soon as it is written.
+      /// </summary>
+      public void AddModeRecord(uint index)
+      {
+         lock (m_Lock) m_ModeRecords.Add(index);
       }
 
       /// <summary>What the device holds at index and subindex, or null.</summary>
@@ -81,6 +91,8 @@ namespace SDKFFPROTOCOLLib
             if (data == null || data.Length != obj.Value.Length)
                return E_BAD_ARGUMENT;
             obj.Value = (byte[])data.Clone();
+            if (subIndex == 1 && m_ModeRecords.Contains(index))
+               m_Objects[Key(index, 2)].Value = (byte[])data.Clone();
             return 0;
          }
       }

@@ -50,12 +50,12 @@ namespace DeviceDriver.Tests
       {
          Driver d = new Driver();
          d.Drv.GoOnline();
-         Assert.True(d.Write("GTB.0.MODE_BLK.TARGET", "128"));
+         Assert.True(d.Write("__ANALOG_INPUT_BLOCK.0.XD_SCALE.EU_0", "2"));
          uint index, sub;
-         d.Address("GTB.0.MODE_BLK.TARGET", out index, out sub);
-         Assert.Equal(1u, sub);
-         Assert.Equal(new byte[] { 128 }, d.Device.GetValue(index, 1));
-         Assert.Equal(new byte[] { 0x10 }, d.Device.GetValue(index, 2));
+         d.Address("__ANALOG_INPUT_BLOCK.0.XD_SCALE.EU_0", out index, out sub);
+         Assert.Equal(2u, sub);
+         Assert.Equal(new byte[] { 0x40, 0x00, 0x00, 0x00 }, d.Device.GetValue(index, 2));
+         Assert.Equal(new byte[] { 0x42, 0xC8, 0x00, 0x00 }, d.Device.GetValue(index, 1));
       }
    }
 }
