@@ -116,7 +116,7 @@ namespace DeviceDriver.DDMethods
 				{
 					// Display results are kept in i_result but not checked here. Only the final
 					// completion message is checked.
-					i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, (UInt32)0);
+					i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, 0);
 
 					item_id[0] = __ddc__item_id(565);
 					member_id[0] = 0;
@@ -227,7 +227,7 @@ namespace DeviceDriver.DDMethods
 					/* mode is not OOS, displays message and give a possibility to abort operation */
 					if (mode_actual != 128)
 					{
-						i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, (UInt32)0);
+						i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, 0);
 
 						// The menu returns a 1-based choice: 1 is Set to OOS, 2 is Abort.
 						i_result = select_from_menu(ddmethodDynamicContext, "\r\n"+
@@ -416,7 +416,7 @@ namespace DeviceDriver.DDMethods
 										"        The device is not responding.");
 								}
 
-								i_result = display_message(ddmethodDynamicContext,"Set to OOS", response_code_int, message_member_id, (UInt32)0);
+								i_result = display_message(ddmethodDynamicContext,"Set to OOS", response_code_int, message_member_id, 0);
 								break;
 
 							// Choosing Abort ends the method before any parameter is unlocked or
@@ -718,11 +718,11 @@ namespace DeviceDriver.DDMethods
 					// 2 is hold.
 					switch (comparison) 
 					{
-						case 1: i_result = display_message (ddmethodDynamicContext, "MIN", response_code_int, message_member_id, (UInt32)0);
+						case 1: i_result = display_message (ddmethodDynamicContext, "MIN", response_code_int, message_member_id, 0);
 							break;
-						case 2: i_result = display_message (ddmethodDynamicContext, "MAX", response_code_int, message_member_id, (UInt32)0);
+						case 2: i_result = display_message (ddmethodDynamicContext, "MAX", response_code_int, message_member_id, 0);
 							break;
-						case 3: i_result = display_message (ddmethodDynamicContext, "hold", response_code_int, message_member_id, (UInt32)0);
+						case 3: i_result = display_message (ddmethodDynamicContext, "hold", response_code_int, message_member_id, 0);
 							break;
 						default: method_abort(ddmethodDynamicContext,"A undefined ERROR has occured!!\r\n"+
 								"        \r\n"+
@@ -779,7 +779,7 @@ namespace DeviceDriver.DDMethods
 						case 2457: break;
 						case 33123: break;
 						default: 
-							i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, (UInt32)0);
+							i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, 0);
 							// The menu returns 1 for YES and 2 for NO. Only YES writes and sends
 							// the saved lock value.
 							i_result = select_from_menu(ddmethodDynamicContext,"The parameters were locked before.\r\n"+
@@ -859,10 +859,10 @@ namespace DeviceDriver.DDMethods
 										method_abort(ddmethodDynamicContext,"Set to OOS;Abort");
 									}
 
-									i_result = display_message (ddmethodDynamicContext, "YES", response_code_int, message_member_id, (UInt32)0);
+									i_result = display_message (ddmethodDynamicContext, "YES", response_code_int, message_member_id, 0);
 									break;
 
-								case 2: i_result = display_message (ddmethodDynamicContext, "NO", response_code_int, message_member_id, (UInt32)0);
+								case 2: i_result = display_message (ddmethodDynamicContext, "NO", response_code_int, message_member_id, 0);
 									break;
 							} /* end switch (comparison) */
 							break;
@@ -871,7 +871,7 @@ namespace DeviceDriver.DDMethods
 					/* restore old mode */
 					if(response_ok != 0)
 					{
-						i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, (UInt32)0);
+						i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, 0);
 
 						// The menu returns 1 for AUTO, 2 for MANUAL and 3 for Stay in OOS. Each
 						// choice writes its own mode value to TARGET.
@@ -952,7 +952,7 @@ namespace DeviceDriver.DDMethods
 									method_abort(ddmethodDynamicContext,"Set to OOS;Abort");
 								}
 
-								i_result = display_message(ddmethodDynamicContext,"AUTO", response_code_int, message_member_id, (UInt32)0);
+								i_result = display_message(ddmethodDynamicContext,"AUTO", response_code_int, message_member_id, 0);
 								break;
 
 							case 2: 
@@ -998,7 +998,7 @@ namespace DeviceDriver.DDMethods
 									method_abort(ddmethodDynamicContext,"Set to OOS;Abort");
 								}
 
-								i_result = display_message(ddmethodDynamicContext,"MANUAL", response_code_int, message_member_id, (UInt32)0);
+								i_result = display_message(ddmethodDynamicContext,"MANUAL", response_code_int, message_member_id, 0);
 								break;
 
 							case 3: 
@@ -1044,7 +1044,7 @@ namespace DeviceDriver.DDMethods
 									method_abort(ddmethodDynamicContext,"Set to OOS;Abort");
 								}
 
-								i_result = display_message(ddmethodDynamicContext,"OOS", response_code_int, message_member_id, (UInt32)0);
+								i_result = display_message(ddmethodDynamicContext,"OOS", response_code_int, message_member_id, 0);
 								break;
 						} /* end switch (comparison) */
 
@@ -1100,7 +1100,7 @@ namespace DeviceDriver.DDMethods
 
 				// This runs on every path that was not aborted, including when the status check
 				// skipped all setup steps.
-				i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, (UInt32)0);
+				i_result = display_message(ddmethodDynamicContext,"------------------------------------------", response_code_int, message_member_id, 0);
 
 				// The result of the completion message is still checked, and a failure aborts even
 				// though every setting was already sent.

@@ -56,11 +56,11 @@ namespace DeviceDriver.DDMethods
 				dErrors[0] = 0;
 				ret = 0;
 				z = 0;
-				display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
+				display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
 
 				// Items 510 and 511 are read first so that the simulation choices later in the
 				// routine can depend on them.
-				dareaptr[0] = __ddc__item_id(510u);
+				dareaptr[0] = __ddc__item_id(510);
 				darea_indptr[0] = 0u;
 				c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 				// Each failure is handled the same way. The built-in error is displayed, and then,
@@ -81,7 +81,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;
@@ -92,7 +92,7 @@ namespace DeviceDriver.DDMethods
 				// has to come first, or a stale value would be used.
 				c = get_unsigned_value(ctx, dareaptr[0], darea_indptr[0], ref SimulationOn);
 
-				dareaptr[0] = __ddc__item_id(511u);
+				dareaptr[0] = __ddc__item_id(511);
 				darea_indptr[0] = 0u;
 				c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 				if (c != 0)
@@ -109,7 +109,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;
@@ -120,7 +120,7 @@ namespace DeviceDriver.DDMethods
 
 				// The lock word in item 565 is read here so a local lock can be detected before
 				// anything is written.
-				dareaptr[0] = __ddc__item_id(565u);
+				dareaptr[0] = __ddc__item_id(565);
 				darea_indptr[0] = 0u;
 				c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 				if (c != 0)
@@ -137,7 +137,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;
@@ -159,7 +159,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;
@@ -177,7 +177,7 @@ namespace DeviceDriver.DDMethods
 
 
 				/* save and set targed to OOS */
-				dareaptr[0] = __ddc__item_id(149u);
+				dareaptr[0] = __ddc__item_id(149);
 				// The saved mode comes from the ACTUAL member, not TARGET, so the check below
 				// reflects what the block is really doing.
 				darea_indptr[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -196,7 +196,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;
@@ -220,7 +220,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;
@@ -233,9 +233,9 @@ namespace DeviceDriver.DDMethods
 				// the end is not shown, and the block keeps the OOS mode it already had.
 				if (io_mode != 128u)
 				{
-					c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
+					c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
 
-					c = select_from_menu(ctx, "\r\n        WARNING!\r\n        The Block is not in Out of Service mode.\r\n        ", hErrors, dErrors, 0u, "Set to OOS;Abort", ref sel);
+					c = select_from_menu(ctx, "\r\n        WARNING!\r\n        The Block is not in Out of Service mode.\r\n        ", hErrors, dErrors, 0, "Set to OOS;Abort", ref sel);
 					if (c != 0)
 					{
 						display_builtin_error(ctx, c);
@@ -250,7 +250,7 @@ namespace DeviceDriver.DDMethods
 								break;
 							case 1812u:
 								get_dds_error(ctx, rspCodeMsg, 256);
-								get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+								get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 								break;
 							default:
 								break;
@@ -281,7 +281,7 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
@@ -303,7 +303,7 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
@@ -329,7 +329,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -351,7 +351,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -379,7 +379,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -404,7 +404,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -420,7 +420,7 @@ namespace DeviceDriver.DDMethods
 							ret = 1;
 							if (z >= 15)
 								method_abort(ctx, "TIMEOUT ERROR\r\n        The device is not responding.");
-							c = display_message(ctx, "Set to OOS", hErrors, dErrors, 0u);
+							c = display_message(ctx, "Set to OOS", hErrors, dErrors, 0);
 							break;
 						}
 						case 2:
@@ -433,7 +433,7 @@ namespace DeviceDriver.DDMethods
 
 
 				/* code in */
-				dareaptr[0] = __ddc__item_id(565u);
+				dareaptr[0] = __ddc__item_id(565);
 				darea_indptr[0] = 0u;
 				c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 				if (c != 0)
@@ -450,7 +450,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;
@@ -472,7 +472,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;
@@ -490,12 +490,12 @@ namespace DeviceDriver.DDMethods
 					case 2457:
 						break;
 					default:
-						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
+						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
 						z = 0;
 						// edit_device_value lets the operator type the code straight into item
 						// 565. send_value then pushes it to the device, and the read-back shows
 						// whether the device accepted it.
-						c = edit_device_value(ctx, "\r\n        WARNING!\r\n        The manufacturer parameters are locked.\r\n        Enter the code to unlock the parameters.\r\n        ", hErrors, dErrors, 0u, dareaptr[0], darea_indptr[0]);
+						c = edit_device_value(ctx, "\r\n        WARNING!\r\n        The manufacturer parameters are locked.\r\n        Enter the code to unlock the parameters.\r\n        ", hErrors, dErrors, 0, dareaptr[0], darea_indptr[0]);
 						if (c != 0)
 						{
 							display_builtin_error(ctx, c);
@@ -510,7 +510,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -532,7 +532,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -554,7 +554,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -575,7 +575,7 @@ namespace DeviceDriver.DDMethods
 							// accepted codes. For example, a read-back of 0x0001_0963 is treated
 							// as 2457.
 							locked = (locked & 0xFFFF);
-							c = edit_device_value(ctx, "The code is not correct.\r\n        Enter the code to unlock the parameters.\r\n        ", hErrors, dErrors, 0u, dareaptr[0], darea_indptr[0]);
+							c = edit_device_value(ctx, "The code is not correct.\r\n        Enter the code to unlock the parameters.\r\n        ", hErrors, dErrors, 0, dareaptr[0], darea_indptr[0]);
 							if (c != 0)
 							{
 								display_builtin_error(ctx, c);
@@ -590,7 +590,7 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
@@ -612,7 +612,7 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
@@ -634,7 +634,7 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
@@ -659,9 +659,9 @@ namespace DeviceDriver.DDMethods
 					/* measured value (3) */
 					case 0:
 					case 1:
-						dareaptr[0] = __ddc__item_id(558u);
+						dareaptr[0] = __ddc__item_id(558);
 						darea_indptr[0] = 0u;
-						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1u, "sim. off;sim. pulserate;sim. level", ref sel);
+						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1, "sim. off;sim. pulserate;sim. level", ref sel);
 						if (c != 0)
 						{
 							display_builtin_error(ctx, c);
@@ -676,7 +676,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -690,17 +690,17 @@ namespace DeviceDriver.DDMethods
 						switch (selection_unsigned)
 						{
 							case 0u:
-								display_message(ctx, "sim. off", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. off", hErrors, dErrors, 0);
 								// The same selection number is written to the parameter that the
 								// menu was bound to, item 558. Writing 0 switches simulation off.
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							case 1u:
-								display_message(ctx, "sim. pulserate", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. pulserate", hErrors, dErrors, 0);
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							case 2u:
-								display_message(ctx, "sim. level", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. level", hErrors, dErrors, 0);
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							default:
@@ -721,7 +721,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -743,7 +743,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -751,7 +751,7 @@ namespace DeviceDriver.DDMethods
 							method_abort(ctx, "Set to OOS;Abort");
 						}
 						abort = false;
-						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
+						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
 						switch (selection_unsigned)
 						{
 							case 0u:
@@ -759,7 +759,7 @@ namespace DeviceDriver.DDMethods
 								dareaptr[0] = 0u;
 								break;
 							case 1u:
-								dareaptr[0] = __ddc__item_id(562u);
+								dareaptr[0] = __ddc__item_id(562);
 								value_min = 0;
 								// The pulse-rate value is an integer from 0 to 65535 inclusive.
 								// Anything outside that range brings up a note and then the prompt
@@ -767,7 +767,7 @@ namespace DeviceDriver.DDMethods
 								value_max = 0xFFFF;
 								while (!abort)
 								{
-									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1u, "lval", ref value_integer);
+									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1, "lval", ref value_integer);
 									if (c != 0)
 									{
 										display_builtin_error(ctx, c);
@@ -782,7 +782,7 @@ namespace DeviceDriver.DDMethods
 												break;
 											case 1812u:
 												get_dds_error(ctx, rspCodeMsg, 256);
-												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 												break;
 											default:
 												break;
@@ -791,7 +791,7 @@ namespace DeviceDriver.DDMethods
 									}
 									{
 										if (value_integer < value_min || value_integer > value_max)
-											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(value_min, "D") + " - " + __ddc__ToString(value_max, "D") + ")", hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(value_min, "D") + " - " + __ddc__ToString(value_max, "D") + ")", hErrors, dErrors, 0);
 										else
 											abort = true;
 									}
@@ -813,7 +813,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -835,7 +835,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -844,13 +844,13 @@ namespace DeviceDriver.DDMethods
 								}
 								break;
 							case 2u:
-								dareaptr[0] = __ddc__item_id(561u);
+								dareaptr[0] = __ddc__item_id(561);
 								fvalue_min = 0f;
 								// The level value must lie between 0 and 100 inclusive.
 								fvalue_max = 100f;
 								while (!abort)
 								{
-									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1u, "fval", ref value_float);
+									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1, "fval", ref value_float);
 									if (c != 0)
 									{
 										display_builtin_error(ctx, c);
@@ -865,7 +865,7 @@ namespace DeviceDriver.DDMethods
 												break;
 											case 1812u:
 												get_dds_error(ctx, rspCodeMsg, 256);
-												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 												break;
 											default:
 												break;
@@ -874,7 +874,7 @@ namespace DeviceDriver.DDMethods
 									}
 									{
 										if (value_float < fvalue_min || value_float > fvalue_max)
-											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(fvalue_min, "") + " - " + __ddc__ToString(fvalue_max, "") + ")", hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(fvalue_min, "") + " - " + __ddc__ToString(fvalue_max, "") + ")", hErrors, dErrors, 0);
 										else
 											abort = true;
 									}
@@ -894,7 +894,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -916,7 +916,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -929,9 +929,9 @@ namespace DeviceDriver.DDMethods
 					case 2u:
 						// The density menu is bound to item 559. Its third choice leads to the
 						// unit-dependent limits below.
-						dareaptr[0] = __ddc__item_id(559u);
+						dareaptr[0] = __ddc__item_id(559);
 						darea_indptr[0] = 0u;
-						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1u, "sim. off;sim. pulserate;sim. density", ref sel);
+						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1, "sim. off;sim. pulserate;sim. density", ref sel);
 						if (c != 0)
 						{
 							display_builtin_error(ctx, c);
@@ -946,7 +946,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -957,15 +957,15 @@ namespace DeviceDriver.DDMethods
 						switch (selection_unsigned)
 						{
 							case 0u:
-								display_message(ctx, "sim. off", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. off", hErrors, dErrors, 0);
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							case 1u:
-								display_message(ctx, "sim. pulserate", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. pulserate", hErrors, dErrors, 0);
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							case 2u:
-								display_message(ctx, "sim. density", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. density", hErrors, dErrors, 0);
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							default:
@@ -986,7 +986,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -1008,7 +1008,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -1016,19 +1016,19 @@ namespace DeviceDriver.DDMethods
 							method_abort(ctx, "Set to OOS;Abort");
 						}
 						abort = false;
-						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
+						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
 						switch (selection_unsigned)
 						{
 							case 0u:
 								dareaptr[0] = 0u;
 								break;
 							case 1u:
-								dareaptr[0] = __ddc__item_id(562u);
+								dareaptr[0] = __ddc__item_id(562);
 								value_min = 0;
 								value_max = 0xFFFF;
 								while (!abort)
 								{
-									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1u, "lval", ref value_integer);
+									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1, "lval", ref value_integer);
 									if (c != 0)
 									{
 										display_builtin_error(ctx, c);
@@ -1043,7 +1043,7 @@ namespace DeviceDriver.DDMethods
 												break;
 											case 1812u:
 												get_dds_error(ctx, rspCodeMsg, 256);
-												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 												break;
 											default:
 												break;
@@ -1052,7 +1052,7 @@ namespace DeviceDriver.DDMethods
 									}
 									{
 										if (value_integer < value_min || value_integer > value_max)
-											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(value_min, "D") + " - " + __ddc__ToString(value_max, "D") + ")", hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(value_min, "D") + " - " + __ddc__ToString(value_max, "D") + ")", hErrors, dErrors, 0);
 										else
 											abort = true;
 									}
@@ -1072,7 +1072,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1094,7 +1094,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1106,7 +1106,7 @@ namespace DeviceDriver.DDMethods
 								// The unit is read fresh from the device at this point rather than
 								// taken from an earlier read, so the limits match the unit
 								// currently in the device.
-								dareaptr[0] = __ddc__item_id(512u);
+								dareaptr[0] = __ddc__item_id(512);
 								darea_indptr[0] = 0u;
 								c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 								if (c != 0)
@@ -1123,7 +1123,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1145,7 +1145,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1196,14 +1196,14 @@ namespace DeviceDriver.DDMethods
 								// Item 563 is set only after the unit lookup. The lookup reused
 								// dareaptr to read item 510, so setting 563 earlier would have
 								// been overwritten.
-								dareaptr[0] = __ddc__item_id(563u);
+								dareaptr[0] = __ddc__item_id(563);
 								// abort was cleared before this switch, so the prompt repeats
 								// until a value falls inside fvalue_min..fvalue_max. The check is
 								// inclusive at both ends. It leaves the loop only by an accepted
 								// value or a failing edit.
 								while (!abort)
 								{
-									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1u, "fval", ref value_float);
+									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1, "fval", ref value_float);
 									if (c != 0)
 									{
 										display_builtin_error(ctx, c);
@@ -1218,7 +1218,7 @@ namespace DeviceDriver.DDMethods
 												break;
 											case 1812u:
 												get_dds_error(ctx, rspCodeMsg, 256);
-												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 												break;
 											default:
 												break;
@@ -1227,7 +1227,7 @@ namespace DeviceDriver.DDMethods
 									}
 									{
 										if (value_float < fvalue_min || value_float > fvalue_max)
-											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(fvalue_min, "") + " - " + __ddc__ToString(fvalue_max, "") + ")", hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(fvalue_min, "") + " - " + __ddc__ToString(fvalue_max, "") + ")", hErrors, dErrors, 0);
 										else
 											abort = true;
 									}
@@ -1247,7 +1247,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1269,7 +1269,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1283,9 +1283,9 @@ namespace DeviceDriver.DDMethods
 					case 3u:
 						// The concentration menu is bound to item 560. It has the same off and
 						// pulse-rate branches as the other two menus.
-						dareaptr[0] = __ddc__item_id(560u);
+						dareaptr[0] = __ddc__item_id(560);
 						darea_indptr[0] = 0u;
-						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1u, "sim. off;sim. pulserate;sim. concentr.", ref sel);
+						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1, "sim. off;sim. pulserate;sim. concentr.", ref sel);
 						if (c != 0)
 						{
 							display_builtin_error(ctx, c);
@@ -1300,7 +1300,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -1311,15 +1311,15 @@ namespace DeviceDriver.DDMethods
 						switch (selection_unsigned)
 						{
 							case 0u:
-								display_message(ctx, "sim. off", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. off", hErrors, dErrors, 0);
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							case 1u:
-								display_message(ctx, "sim. pulserate", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. pulserate", hErrors, dErrors, 0);
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							case 2u:
-								display_message(ctx, "sim. concentr.", hErrors, dErrors, 0u);
+								display_message(ctx, "sim. concentr.", hErrors, dErrors, 0);
 								c = put_unsigned_value(ctx, dareaptr[0], darea_indptr[0], selection_unsigned);
 								break;
 							default:
@@ -1340,7 +1340,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -1362,7 +1362,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -1370,19 +1370,19 @@ namespace DeviceDriver.DDMethods
 							method_abort(ctx, "Set to OOS;Abort");
 						}
 						abort = false;
-						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
+						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
 						switch (selection_unsigned)
 						{
 							case 0u:
 								dareaptr[0] = 0u;
 								break;
 							case 1u:
-								dareaptr[0] = __ddc__item_id(562u);
+								dareaptr[0] = __ddc__item_id(562);
 								value_min = 0;
 								value_max = 0xFFFF;
 								while (!abort)
 								{
-									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1u, "lval", ref value_integer);
+									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1, "lval", ref value_integer);
 									if (c != 0)
 									{
 										display_builtin_error(ctx, c);
@@ -1397,7 +1397,7 @@ namespace DeviceDriver.DDMethods
 												break;
 											case 1812u:
 												get_dds_error(ctx, rspCodeMsg, 256);
-												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 												break;
 											default:
 												break;
@@ -1406,7 +1406,7 @@ namespace DeviceDriver.DDMethods
 									}
 									{
 										if (value_integer < value_min || value_integer > value_max)
-											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(value_min, "D") + " - " + __ddc__ToString(value_max, "D") + ")", hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(value_min, "D") + " - " + __ddc__ToString(value_max, "D") + ")", hErrors, dErrors, 0);
 										else
 											abort = true;
 									}
@@ -1426,7 +1426,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1448,7 +1448,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1457,14 +1457,14 @@ namespace DeviceDriver.DDMethods
 								}
 								break;
 							case 2u:
-								dareaptr[0] = __ddc__item_id(564u);
+								dareaptr[0] = __ddc__item_id(564);
 								// The concentration value is accepted anywhere from -99999 to
 								// 99999.
 								fvalue_min = -99999f;
 								fvalue_max = 99999f;
 								while (!abort)
 								{
-									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1u, "fval", ref value_float);
+									c = edit_local_value(ctx, "simulation value: {0}", dareaptr, darea_indptr, 1, "fval", ref value_float);
 									if (c != 0)
 									{
 										display_builtin_error(ctx, c);
@@ -1479,7 +1479,7 @@ namespace DeviceDriver.DDMethods
 												break;
 											case 1812u:
 												get_dds_error(ctx, rspCodeMsg, 256);
-												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+												get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 												break;
 											default:
 												break;
@@ -1488,7 +1488,7 @@ namespace DeviceDriver.DDMethods
 									}
 									{
 										if (value_float < fvalue_min || value_float > fvalue_max)
-											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(fvalue_min, "") + " - " + __ddc__ToString(fvalue_max, "") + ")", hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, "simulation value out of range (" + __ddc__ToString(fvalue_min, "") + " - " + __ddc__ToString(fvalue_max, "") + ")", hErrors, dErrors, 0);
 										else
 											abort = true;
 									}
@@ -1508,7 +1508,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1530,7 +1530,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1550,8 +1550,8 @@ namespace DeviceDriver.DDMethods
 					case 2457:
 						break;
 					default:
-						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
-						c = select_from_menu(ctx, "The parameters were locked before.\r\n        Do you want to lock the parameters?\r\n        ", hErrors, dErrors, 0u, "YES;NO", ref sel);
+						c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
+						c = select_from_menu(ctx, "The parameters were locked before.\r\n        Do you want to lock the parameters?\r\n        ", hErrors, dErrors, 0, "YES;NO", ref sel);
 						if (c != 0)
 						{
 							display_builtin_error(ctx, c);
@@ -1566,7 +1566,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -1575,7 +1575,7 @@ namespace DeviceDriver.DDMethods
 						}
 						// dareaptr may still point at a simulation item at this point, so it is
 						// reset to the code item before writing.
-						dareaptr[0] = __ddc__item_id(565u);
+						dareaptr[0] = __ddc__item_id(565);
 						darea_indptr[0] = 0u;
 						switch (sel)
 						{
@@ -1598,7 +1598,7 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
@@ -1620,17 +1620,17 @@ namespace DeviceDriver.DDMethods
 											break;
 										case 1812u:
 											get_dds_error(ctx, rspCodeMsg, 256);
-											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+											get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 											break;
 										default:
 											break;
 									}
 									method_abort(ctx, "Set to OOS;Abort");
 								}
-								c = display_message(ctx, "YES", hErrors, dErrors, 0u);
+								c = display_message(ctx, "YES", hErrors, dErrors, 0);
 								break;
 							case 2:
-								c = display_message(ctx, "NO", hErrors, dErrors, 0u);
+								c = display_message(ctx, "NO", hErrors, dErrors, 0);
 								break;
 						}
 						break;
@@ -1641,10 +1641,10 @@ namespace DeviceDriver.DDMethods
 				/* restore mode or not */
 				if (ret != 0)
 				{
-					c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
+					c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
 					// This menu is shown only when this routine set OOS itself. AUTO writes 8,
 					// MANUAL writes 16, and Stay in OOS writes 128 to the TARGET member.
-					c = select_from_menu(ctx, "The mode was changed to OOS. Restore the mode.\r\n        ", hErrors, dErrors, 0u, "AUTO;MANUAL;Stay in OOS", ref sel);
+					c = select_from_menu(ctx, "The mode was changed to OOS. Restore the mode.\r\n        ", hErrors, dErrors, 0, "AUTO;MANUAL;Stay in OOS", ref sel);
 					if (c != 0)
 					{
 						display_builtin_error(ctx, c);
@@ -1659,7 +1659,7 @@ namespace DeviceDriver.DDMethods
 								break;
 							case 1812u:
 								get_dds_error(ctx, rspCodeMsg, 256);
-								get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+								get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 								break;
 							default:
 								break;
@@ -1669,7 +1669,7 @@ namespace DeviceDriver.DDMethods
 
 					// The mode item is selected again here because the simulation steps left other
 					// items in dareaptr.
-					dareaptr[0] = __ddc__item_id(149u);
+					dareaptr[0] = __ddc__item_id(149);
 					darea_indptr[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 					// A selection outside 1..3 writes nothing and leaves io_mode_target at 0.
 					switch (sel)
@@ -1691,7 +1691,7 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
@@ -1713,14 +1713,14 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
 								}
 								method_abort(ctx, "Set to OOS;Abort");
 							}
-							c = display_message(ctx, "AUTO", hErrors, dErrors, 0u);
+							c = display_message(ctx, "AUTO", hErrors, dErrors, 0);
 							break;
 						case 2:
 							io_mode_target = (16);
@@ -1739,7 +1739,7 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
@@ -1761,14 +1761,14 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
 								}
 								method_abort(ctx, "Set to OOS;Abort");
 							}
-							c = display_message(ctx, "MANUAL", hErrors, dErrors, 0u);
+							c = display_message(ctx, "MANUAL", hErrors, dErrors, 0);
 							break;
 						case 3:
 							io_mode_target = (128);
@@ -1787,7 +1787,7 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
@@ -1809,14 +1809,14 @@ namespace DeviceDriver.DDMethods
 										break;
 									case 1812u:
 										get_dds_error(ctx, rspCodeMsg, 256);
-										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+										get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 										break;
 									default:
 										break;
 								}
 								method_abort(ctx, "Set to OOS;Abort");
 							}
-							c = display_message(ctx, "OOS", hErrors, dErrors, 0u);
+							c = display_message(ctx, "OOS", hErrors, dErrors, 0);
 							break;
 					}
 					// KennAnalogOut is initialised to 0 and is not changed anywhere in this
@@ -1840,7 +1840,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -1862,7 +1862,7 @@ namespace DeviceDriver.DDMethods
 									break;
 								case 1812u:
 									get_dds_error(ctx, rspCodeMsg, 256);
-									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+									get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 									break;
 								default:
 									break;
@@ -1872,10 +1872,10 @@ namespace DeviceDriver.DDMethods
 					}
 				}
 
-				c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0u);
+				c = display_message(ctx, "------------------------------------------", hErrors, dErrors, 0);
 				// Only this final message's return code is checked. The separator line above it is
 				// not checked.
-				c = display_message(ctx, "\r\n        method completed successfully\r\n        ", hErrors, dErrors, 0u);
+				c = display_message(ctx, "\r\n        method completed successfully\r\n        ", hErrors, dErrors, 0);
 				if (c != 0)
 				{
 					display_builtin_error(ctx, c);
@@ -1890,7 +1890,7 @@ namespace DeviceDriver.DDMethods
 							break;
 						case 1812u:
 							get_dds_error(ctx, rspCodeMsg, 256);
-							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0u);
+							get_acknowledgement(ctx, rspCodeMsg, hErrors, dErrors, 0);
 							break;
 						default:
 							break;

@@ -2,10 +2,7 @@ using System;
 using System.Threading;
 using ACW = DeviceDriver.AttributeComputation;
 using AD = DeviceDriver.Types.eAttributeIdx;
-using DD_T = DeviceDriver.Types;
-using DiTy = DeviceDriver.Types;
 using DrvTypes = global::Types;
-using FFProtocol = SDKFFPROTOCOLLib;
 
 namespace DeviceDriver.DDMethods
 {

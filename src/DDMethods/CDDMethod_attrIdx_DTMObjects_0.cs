@@ -1,9 +1,4 @@
-using System;
-using System.Threading;
-using DeviceDriver;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.InterDeviceCommunication;
-using DeviceDriver.ControlObjectEvents;
 using DeviceDriver.Types;
 using Types;
 namespace DeviceDriver.DDMethods {

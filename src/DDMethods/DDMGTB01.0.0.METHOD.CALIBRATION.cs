@@ -22,7 +22,7 @@ namespace DeviceDriver.DDMethods
             string ddmName = "GTB.0.METHOD.CALIBRATION";
             // ddmName has to match the method name written out in the EmitError texts at 2105 and
             // 2110, which are separate literals. Rename all three together.
-            CDDMethodContext ddmContext = new CDDMethodContext(me, attr, OnOffl, ddmName);
+            CDDMethodContext ddmContext = new CDDMethodContext((CProducerConsumer)me, attr, OnOffl, ddmName);
             // The outer try exists so that TerminateMethod in the finally runs on every path,
             // including when one of the catches below swallows the exception.
             try
