@@ -63,6 +63,9 @@ namespace DeviceDriver
          foreach (CAttributeIdx.tParam_const p in CAttributeIdx.allParams_const)
             read &= DeviceInteraction.ReadFromDevice(p.param);
          Side = eOnOfflineIdx.DEVICE_ONLINE;
+         SetExecutionMode(eExecutionMode.IdentCheckMode);
+         AttributeComputation.ExecuteMethod(DDMethods.CDDMethod.GetMethodAttribute("__DDC_ADDONS.0.METHOD.__DDC__PERFORMIDENTCHECK"), Side);
+         SetExecutionMode(eExecutionMode.NormalRunningMode);
          OnlineComputed.Reset();
          ThreadPool.QueueUserWorkItem(delegate
          {
@@ -70,6 +73,77 @@ namespace DeviceDriver
             OnlineComputed.Set();
          });
          return read;
+      }
+
+      private void SetExecutionMode(eExecutionMode mode)
+      {
+         AttributeComputation.SetExecutionMode(mode);
+         DeviceInteraction.SetExecutionMode(mode);
+      }
+
+      /// <summary>
+      /// Online: the download menu's pre-edit actions, then every offline value that differs
+      /// from the device's sent to it, then the menu's post-edit actions. False when an action
+      /// fails (the download stops there) or the device refuses a value.
+      /// </summary>
+      internal bool Download()
+      {
+         bool ok = false;
+         DeviceInteraction.UpDownloadActive = true;
+         try
+         {
+            if (!AttributeComputation.ExecuteActions(eAttributeIdx.attrIdx___DDC_addons_0_MENU2___DDC__download_menu_cil_pre_edit_actions_attr, eOnOfflineIdx.DEVICE_ONLINE))
+               return false;
+            ok = true;
+            foreach (CAttributeIdx.tParam_const p in CAttributeIdx.allParams_const)
+            {
+               if (p.address == null || p.access != eAccessType.READWRITE)
+                  continue;
+               byte[] offline = DeviceInteraction.DevParameterGetValue(p.param, eOnOfflineIdx.DEVICE_OFFLINE).GetValueBytes();
+               byte[] online = DeviceInteraction.DevParameterGetValue(p.param, eOnOfflineIdx.DEVICE_ONLINE).GetValueBytes();
+               if (Convert.ToBase64String(offline) == Convert.ToBase64String(online))
+                  continue;
+               log.Info("download " + p.param);
+               DeviceInteraction.SetValue(p.param, eOnOfflineIdx.DEVICE_ONLINE, offline, null);
+               ok &= (GetParameterFlags(p.param) & tParamFlags.DEVICEVALUE_ERROR) == 0;
+            }
+            return AttributeComputation.ExecuteActions(eAttributeIdx.attrIdx___DDC_addons_0_MENU2___DDC__download_menu_cil_post_edit_actions_attr, eOnOfflineIdx.DEVICE_ONLINE) && ok;
+         }
+         finally
+         {
+            DeviceInteraction.UpDownloadActive = false;
+         }
+      }
+
+      /// <summary>
+      /// The upload menu's pre-edit actions, every parameter read from the device into its offline
+      /// value, then the menu's post-edit actions.
+      /// </summary>
+      internal bool Upload()
+      {
+         DeviceInteraction.UpDownloadActive = true;
+         DeviceInteraction.RefreshMode = eRefreshDestroyMode.REFRESH_WITHOUT_DESTROY;
+         try
+         {
+            if (!AttributeComputation.ExecuteActions(eAttributeIdx.attrIdx___DDC_addons_0_MENU3___DDC__upload_menu_cil_pre_edit_actions_attr, eOnOfflineIdx.DEVICE_OFFLINE))
+               return false;
+            bool ok = true;
+            foreach (CAttributeIdx.tParam_const p in CAttributeIdx.allParams_const)
+            {
+               if (p.address == null)
+                  continue;
+               if (DeviceInteraction.ReadFromDevice(p.param))
+                  DeviceInteraction.SetValue(p.param, eOnOfflineIdx.DEVICE_OFFLINE, DeviceInteraction.DevParameterGetValue(p.param, eOnOfflineIdx.DEVICE_ONLINE).GetValueBytes(), null);
+               else
+                  ok = false;
+            }
+            return AttributeComputation.ExecuteActions(eAttributeIdx.attrIdx___DDC_addons_0_MENU3___DDC__upload_menu_cil_post_edit_actions_attr, eOnOfflineIdx.DEVICE_OFFLINE) && ok;
+         }
+         finally
+         {
+            DeviceInteraction.RefreshMode = eRefreshDestroyMode.REFRESH_WITH_DESTROY;
+            DeviceInteraction.UpDownloadActive = false;
+         }
       }
 
       internal void GoOffline()
@@ -134,13 +208,11 @@ namespace DeviceDriver
       /// </summary>
       internal bool RunMethod(string ddName, tMethodExecCallBack callback)
       {
-         foreach (DDMethods.CDDMethod.tMethod_const m in DDMethods.CDDMethod.allMethods_const)
-            if (m.name == ddName)
-            {
-               AttributeComputation.TriggerMethodExecute(m.DefinitionAttribute, Side, true, true, callback);
-               return true;
-            }
-         return false;
+         eAttributeIdx attr = DDMethods.CDDMethod.GetMethodAttribute(ddName);
+         if (attr == eAttributeIdx.None)
+            return false;
+         AttributeComputation.TriggerMethodExecute(attr, Side, true, true, callback);
+         return true;
       }
 
       /// <summary>The bytes of a string (code page 1252).</summary>

@@ -78,6 +78,9 @@ namespace DeviceDriver.AttributeComputation
             return new CAttrValueStringId(0);
          if (name.EndsWith("_cil_menu_items_attr"))
             return new CAttrValueListValueBase { myFlags = new tListItemFlags[ListLength(typeof(eMenuItemListIdx), name)] };
+         if (name.EndsWith("_actions_attr") && Enum.IsDefined(typeof(CAttrValueActions.eActionsFirstIdx), name))
+            return new CAttrValueActions((CAttrValueActions.eActionsFirstIdx)Enum.Parse(typeof(CAttrValueActions.eActionsFirstIdx), name),
+               (ushort)ListLength(typeof(CAttrValueActions.eActionsFirstIdx), name));
          if (name.EndsWith("_cil_members_attr") && Enum.IsDefined(typeof(CAttrValueMembers.eMembersFirstIdx), name))
          {
             Match m = Regex.Match(name, @"^attrIdx_(.*?)_(PARAM|CHAR)(\d+)_");

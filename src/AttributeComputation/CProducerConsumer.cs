@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Threading;
+using DeviceDriver.AttributeIdTable;
+using log4net;
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
 using SDKFFPROTOCOLLib;
@@ -12,6 +15,8 @@ namespace DeviceDriver.AttributeComputation
    /// </summary>
    public class CProducerConsumer : CAttributeComputation
    {
+      private static readonly ILog log = LogManager.GetLogger(typeof(CProducerConsumer));
+
       internal CProducerConsumer(ISDKFFFmsService service)
       {
          m_DeviceInteraction = new CDeviceInteraction(service, this);
@@ -43,6 +48,39 @@ namespace DeviceDriver.AttributeComputation
             return;
          }
          new DDMethods.CDDMethodThread(method, this, attr, idx, allowGUIAccess, allowGUILock, callback);
+      }
+
+      /// <summary>
+      /// Runs the device method of this definition attribute without a dialog and waits for it;
+      /// true when it succeeded.
+      /// </summary>
+      internal bool ExecuteMethod(eAttributeIdx attr, eOnOfflineIdx idx)
+      {
+         eMethodExecStatus result = eMethodExecStatus.FAILED;
+         using (ManualResetEvent done = new ManualResetEvent(false))
+         {
+            TriggerMethodExecute(attr, idx, false, false, status => { result = status; done.Set(); });
+            done.WaitOne();
+         }
+         return result == eMethodExecStatus.SUCCEEDED;
+      }
+
+      /// <summary>
+      /// Runs the methods of an action list (CAttrValueActions) in their order; stops at the first
+      /// that fails and answers false. An attribute that holds no action list runs nothing.
+      /// </summary>
+      internal bool ExecuteActions(eAttributeIdx listAttr, eOnOfflineIdx idx)
+      {
+         CAttrValueActions actions = AttributeGetValue(listAttr, idx) as CAttrValueActions;
+         if (actions == null)
+            return true;
+         for (ushort i = 0; i < actions.GetItemCount(); i++)
+         {
+            log.Info("action " + actions.GetItemAttribute_Name(i) + " (" + listAttr + ")");
+            if (!ExecuteMethod(CAttributeIdTable.GetTLOAttributeId(actions.GetItemAttribute_TLOId(i), (int)eAttributeBaseIdx.MethodDefinition), idx))
+               return false;
+         }
+         return true;
       }
 
       internal void StopObserve(eAttributeIdx attr, eOnOfflineIdx idx, tObserverCallBack observer)

@@ -80,6 +80,15 @@ namespace DeviceDriver.DDMethods
          new tMethod_const("DTMOBJECTS.0.METHOD.ENSURECHANGEDMASTERSLAVEMODE", DDMethod_attrIdx_DTMObjects_0_METHOD13_EnsureChangedMasterSlaveMode_cil_method_definition_attr),
       };
 
+      /// <summary>The definition attribute of the method of this DD name, or None.</summary>
+      internal static eAttributeIdx GetMethodAttribute(string name)
+      {
+         foreach (tMethod_const m in allMethods_const)
+            if (m.name == name)
+               return m.DefinitionAttribute;
+         return eAttributeIdx.None;
+      }
+
       /// <summary>The method whose definition attribute this is, or null.</summary>
       internal static tStartCompute GetMethod(eAttributeIdx attr)
       {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using DeviceDriver.AttributeComputation;
+using DeviceDriver.AttributeIdTable;
 using DeviceDriver.SDKFFProtocolLib;
 using DeviceDriver.Types;
 using log4net;
@@ -178,6 +179,7 @@ namespace DeviceDriver.DeviceInteraction
          m_Values[(int)eOnOfflineIdx.DEVICE_ONLINE][(int)param].SetValueBytes(data, ref offset);
          SetDeviceState(param, tParamFlags.DEVICEVALUE_READ_FINISHED, 0);
          m_AttrComp.ValueUpdate(param, eOnOfflineIdx.DEVICE_ONLINE);
+         m_AttrComp.ExecuteActions(CAttributeIdTable.GetTLOAttributeId(p.tlo_id, (int)eAttributeBaseIdx.PostReadActions), eOnOfflineIdx.DEVICE_ONLINE);
          return true;
       }
 
@@ -226,6 +228,9 @@ namespace DeviceDriver.DeviceInteraction
                return;
             }
             SetDeviceState(param, tParamFlags.DEVICEVALUE_FINISHED, 0);
+            m_AttrComp.ValueUpdate(param, side);
+            m_AttrComp.ExecuteActions(CAttributeIdTable.GetTLOAttributeId(p.tlo_id, (int)eAttributeBaseIdx.PostWriteActions), side);
+            return;
          }
          m_AttrComp.ValueUpdate(param, side);
       }

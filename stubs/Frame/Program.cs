@@ -159,15 +159,24 @@ namespace Frame
                   return name + ": id " + id + ", first attribute " + firstAttr;
                return name + ": id " + id + ", no attributes";
             case "online":
-               return driver.GoOnline() ? "online" : "online, but the device did not answer every read";
+               bool read = driver.GoOnline();
+               eParamIdx identCheck = CDeviceDriver.FindParameter("__DDC_ADDONS.0.__DDC__IDENTCHECKRESULT");
+               uint result = Convert.ToUInt32(driver.ReadParameter(identCheck).GetValueAnyType());
+               CAttrValueEnumList results = (CAttrValueEnumList)driver.GetAttribute(CAttributeIdTable.GetTLOId("__DDC_ADDONS.0.__DDC__IDENTCHECKRESULT"), (int)eAttributeBaseIdx.EnumerationList);
+               int item = results.GetItem_ItemNo(result);
+               string text = item < 0 ? "" : ((CAttrValueStringId)driver.AttributeComputation.AttributeGetValue((eAttributeIdx)results.GetItem_Label((ushort)item), driver.Side)).GetValue();
+               return (read ? "online" : "online, but the device did not answer every read") + ", ident check " + result + ": " + text;
+            case "download":
+               return driver.Download() ? "downloaded" : "download failed";
+            case "upload":
+               return driver.Upload() ? "uploaded" : "upload failed";
             case "offline":
                driver.GoOffline();
                return "offline";
             case "read":
                if (param == eParamIdx.noParamIdx)
                   return "not a parameter: " + name;
-               string text = driver.ReadParameter(param).GetValueString();
-               return name + " = " + text + " (" + driver.GetParameterFlags(param) + ")";
+               return name + " = " + driver.ReadParameter(param).GetValueString() + " (" + driver.GetParameterFlags(param) + ")";
             case "write":
                if (param == eParamIdx.noParamIdx)
                   return "not a parameter: " + name;
