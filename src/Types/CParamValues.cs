@@ -100,7 +100,6 @@ namespace DeviceDriver.Types
    {
       internal sbyte value;
       internal CAttrValueSignedInteger1(sbyte newValue) { value = newValue; }
-      public sbyte GetValue() { return value; }
       public override ValueType GetValueAnyType() { return value; }
       public override string GetValueString() { return value.ToString(CultureInfo.InvariantCulture); }
    }
@@ -109,7 +108,6 @@ namespace DeviceDriver.Types
    {
       internal short value;
       internal CAttrValueSignedInteger2(short newValue) { value = newValue; }
-      public short GetValue() { return value; }
       public override ValueType GetValueAnyType() { return value; }
       public override string GetValueString() { return value.ToString(CultureInfo.InvariantCulture); }
    }
@@ -121,7 +119,6 @@ namespace DeviceDriver.Types
    {
       internal int value;
       internal CAttrValueSignedInteger3(int newValue) { value = newValue; }
-      public int GetValue() { return value; }
       public override ValueType GetValueAnyType() { return value; }
       public override string GetValueString() { return value.ToString(CultureInfo.InvariantCulture); }
    }
@@ -130,7 +127,6 @@ namespace DeviceDriver.Types
    {
       internal int value;
       internal CAttrValueSignedInteger4(int newValue) { value = newValue; }
-      public int GetValue() { return value; }
       public override ValueType GetValueAnyType() { return value; }
       public override string GetValueString() { return value.ToString(CultureInfo.InvariantCulture); }
    }

@@ -1,5 +1,4 @@
 using DeviceDriver.AttributeIdTable;
-using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
 using Xunit;
 
@@ -32,12 +31,12 @@ namespace DeviceDriver.Tests
       [Fact]
       public void RecordMembersGiveLabelHelpAndReference()
       {
-         CAttrValueMembers members = new CAttrValueMembers(CAttrValueMembers.eMembersFirstIdx.attrIdx_GTB_0_PARAM15_PRIMARY_VALUE_RANGE_cil_members_attr, 4,
-            new CCommAddress("GTB", 15, 0), eAttributeIdx.attrIdx_GTB_0_PARAM15_PRIMARY_VALUE_RANGE_cil_members_attr);
+         Driver d = new Driver();
+         CAttrValueMembers members = (CAttrValueMembers)d.Drv.GetAttribute(CAttributeIdTable.GetTLOId("GTB.0.PRIMARY_VALUE_RANGE"), (int)eAttributeBaseIdx.Members);
+         Assert.Equal(4, members.GetItemCount());
          Assert.Equal(0, members.GetItem_Label(2));
          Assert.Equal(0, members.GetItem_Help(2));
          Assert.Equal((short)eAttributeIdx.attrIdx_GTB_0_PARAM15_PRIMARY_VALUE_RANGE3_UNITS_INDEX__ParamValueAttr, members.GetItem_Reference(2));
-         Assert.Equal(4, members.GetItemCount());
       }
 
       [Fact]
