@@ -634,9 +634,9 @@ namespace DeviceDriver.DDMethods
 							}
 						} /* end for */
 
-						// A counter above 3 means the retry limit was passed, so the method stops
-						// without touching the alarm output.
-						if (j_result > 3) 
+						// A counter above 3 with the code still not accepted means the retries are
+						// used up, so the method stops without touching the alarm output.
+						if (j_result > 3 && Password != 33300 && Password != 2457 && Password != 33123) 
 						{ 
 							method_abort(ddmethodDynamicContext,"The code is not correct.\r\n"+
 								"        Method aborting\r\n"+

@@ -2076,8 +2076,8 @@ namespace DeviceDriver.DDMethods
 						
 						case 1113:
 						{
-							basic_setup_min_val = (float)1414808.5;
-							basic_setup_max_val = (float)-115.778435;}
+							basic_setup_min_val = (float)-115.778435;
+							basic_setup_max_val = (float)1414808.5;}
 							break;
 						
 						case 1110:
