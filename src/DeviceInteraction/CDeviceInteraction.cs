@@ -229,6 +229,12 @@ namespace DeviceDriver.DeviceInteraction
             }
             SetDeviceState(param, tParamFlags.DEVICEVALUE_FINISHED, 0);
             m_AttrComp.ValueUpdate(param, side);
+            // the device may change the other members of a record written by subindex (the actual
+            // mode follows the target mode): they are read again
+            if (p.address.SubIndex != 0)
+               foreach (CAttributeIdx.tParam_const member in CAttributeIdx.allParams_const)
+                  if (member != p && member.address != null && member.address.Block == p.address.Block && member.address.RelativeIndex == p.address.RelativeIndex)
+                     ReadFromDevice(member.param);
             m_AttrComp.ExecuteActions(CAttributeIdTable.GetTLOAttributeId(p.tlo_id, (int)eAttributeBaseIdx.PostWriteActions), side);
             return;
          }

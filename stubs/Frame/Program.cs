@@ -115,7 +115,18 @@ namespace Frame
             {
                answer = answer.Trim();
                if ((visible & CMethodGUIBase.eVisibleElems.Choices) != 0)
-                  SetGui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_ChoicesResult__ParamValueAttr, answer == "" ? "1" : answer);
+               {
+                  int choice;
+                  int count = Gui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_Choices__ParamValueAttr).GetValueString().Split(';').Length;
+                  if (answer == "")
+                     choice = 1;
+                  else if (!int.TryParse(answer, out choice) || choice < 1 || choice > count)
+                  {
+                     output.WriteLine("not a choice: " + answer);
+                     continue;
+                  }
+                  SetGui(driver, CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_ChoicesResult__ParamValueAttr, choice);
+               }
                if (edit != null && answer != "")
                {
                   eParamIdx editParam = (eParamIdx)Enum.Parse(typeof(eParamIdx), edit);

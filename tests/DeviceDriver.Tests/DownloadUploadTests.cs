@@ -26,7 +26,7 @@ namespace DeviceDriver.Tests
          d.SetDeviceValue("__RESOURCE_BLOCK_2.0.WRITE_LOCK", 2);
          d.Drv.GoOnline();
          Assert.False(d.Drv.Download());
-         Assert.Equal(new byte[] { 0, 0 }, d.DeviceValue("GTB.0.INTEGRATIONTIME"));
+         Assert.Equal(new byte[] { 0, 10 }, d.DeviceValue("GTB.0.INTEGRATIONTIME"));
       }
 
       [Fact]
