@@ -807,8 +807,8 @@ namespace DeviceDriver.DDMethods
                     } // endwhile
 
                     // idx1 > 3 also holds if the fourth entry was valid, because idx1 is
-                    // incremented after each re-read. In that case the method still aborts.
-                    if (idx1 > 3)
+                    // incremented after each re-read, so the code itself is checked too.
+                    if (idx1 > 3 && check_value != 33300 && check_value != 2457 && check_value != 33123)
                     {
                       method_abort(me_mc, "The code is not correct.\r\n        Method aborting\r\n        ");
                     }

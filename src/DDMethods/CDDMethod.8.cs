@@ -389,7 +389,7 @@ internal static void DDMethod_attrIdx_DIAGTB_0_METHOD1_diagnostics_cil_method_de
 					parameter &= 0xFFFF;
 					repeat++;
 				}
-				if (repeat > 3) {
+				if (repeat > 3 && parameter != 33300 && parameter != 2457 && parameter != 33123) {
 					method_abort(c, "The code is not correct.\x0D\x0A" + "        Method aborting\x0D\x0A" + "        ");
 				}
 				break;

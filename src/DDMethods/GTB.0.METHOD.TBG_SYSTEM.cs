@@ -559,7 +559,7 @@ namespace DeviceDriver.DDMethods
                             // fourth entry brings i_retry to 4 and ends the loop.
                             i_retry = i_retry + 1;
                         }
-                        if(i_retry>3) 
+                        if(i_retry>3 && ui_entered_code!=33300 && ui_entered_code!=2457 && ui_entered_code!=33123) 
                             method_abort(context,"The code is not correct.\r\n        Method aborting\r\n        ");
                     }
                     /* Hier Änderungswünsche Abfragen */
