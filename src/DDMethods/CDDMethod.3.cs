@@ -1316,8 +1316,8 @@ namespace DeviceDriver.DDMethods
                         }
                         case 1113:
                         {
-                          low_value = 1.4148085e6f;
-                          high_value = -115.77844f;
+                          low_value = -115.77844f;
+                          high_value = 1.4148085e6f;
                           break;
                         }
                         case 1110:

@@ -2274,8 +2274,8 @@ namespace DeviceDriver.DDMethods
                                                         fVarFloat = 128.26666f;
                                                         break;
                                                     case 1113:
-                                                        fVarFloat_15322 = 1.4148085E+06f;
-                                                        fVarFloat = -115.77844f;
+                                                        fVarFloat_15322 = -115.77844f;
+                                                        fVarFloat = 1.4148085E+06f;
                                                         break;
                                                     case 1110:
                                                         fVarFloat_15322 = -199.98f;

@@ -770,8 +770,9 @@ namespace DeviceDriver.DDMethods
                                     retries++;
                                 }
                                 // Aborts when the code count has passed 3, that is, after the
-                                // fourth entry. No configuration item is written in that case.
-                                if (retries > 3)
+                                // fourth entry, unless that entry was correct. No configuration
+                                // item is written in that case.
+                                if (retries > 3 && readValue != 33300u && readValue != 2457u && readValue != 33123u)
                                 {
                                     method_abort(context, "The code is not correct.\r\n        Method aborting\r\n        ");
                                 }

@@ -646,7 +646,7 @@ namespace DeviceDriver.DDMethods
 						}
 						// z above 3 means every permitted attempt was used without an accepted
 						// read-back.
-						if (z > 3)
+						if (z > 3 && locked != (33300) && locked != (2457) && locked != (33123))
 							method_abort(ctx, "The code is not correct.\r\n        Method aborting\r\n        ");
 						break;
 				}
@@ -1185,8 +1185,8 @@ namespace DeviceDriver.DDMethods
 										fvalue_max = 128.26666259765625f;
 										break;
 									case 1113u:
-										fvalue_min = 1414808.5f;
-										fvalue_max = -115.77843475341797f;
+										fvalue_min = -115.77843475341797f;
+										fvalue_max = 1414808.5f;
 										break;
 									case 1110u:
 										fvalue_min = -199.980010986328f;

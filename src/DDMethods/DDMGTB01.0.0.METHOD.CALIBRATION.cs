@@ -1778,8 +1778,8 @@ namespace DeviceDriver.DDMethods
                                             limit_2 = 128.26666f;
                                             break;
                                         case 1113:
-                                            limit_1 = 1.4148085e+06f;
-                                            limit_2 = -115.77844f;
+                                            limit_1 = -115.77844f;
+                                            limit_2 = 1.4148085e+06f;
                                             break;
                                         case 1110:
                                             limit_1 = -199.98f;

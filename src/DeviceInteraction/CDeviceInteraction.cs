@@ -98,11 +98,16 @@ namespace DeviceDriver.DeviceInteraction
          return m_ResponseCodes[(int)param];
       }
 
-      private void SetDeviceState(eParamIdx param, tParamFlags state, uint responseCode)
+      /// <summary>
+      /// The state of the parameter's device value after a read or write; a read leaves the
+      /// finished state of an earlier write as it is.
+      /// </summary>
+      private void SetDeviceState(eParamIdx param, tParamFlags state, uint responseCode, bool write = false)
       {
+         tParamFlags replaced = tParamFlags.DEVICEVALUE_INPROCESS | tParamFlags.DEVICEVALUE_READ_FINISHED | tParamFlags.DEVICEVALUE_ERROR | (write ? tParamFlags.DEVICEVALUE_FINISHED : 0);
          lock (m_Flags)
          {
-            m_Flags[(int)param] = (m_Flags[(int)param] & ~(tParamFlags.DEVICEVALUE_INPROCESS | tParamFlags.DEVICEVALUE_READ_FINISHED | tParamFlags.DEVICEVALUE_FINISHED | tParamFlags.DEVICEVALUE_ERROR)) | state;
+            m_Flags[(int)param] = (m_Flags[(int)param] & ~replaced) | state;
             m_ResponseCodes[(int)param] = responseCode;
          }
          m_AttrComp.AttributeInformObservers(CAttributeIdx.ParamIdx2ValueAttrIdx(param), eOnOfflineIdx.DEVICE_ONLINE);
@@ -218,16 +223,16 @@ namespace DeviceDriver.DeviceInteraction
          CAttributeIdx.tParam_const p = CAttributeIdx.allParams_const[(int)param];
          if (side == eOnOfflineIdx.DEVICE_ONLINE && p.address != null)
          {
-            SetDeviceState(param, tParamFlags.DEVICEVALUE_INPROCESS, 0);
+            SetDeviceState(param, tParamFlags.DEVICEVALUE_INPROCESS, 0, true);
             int rc = WriteToDevice(p, target.GetValueBytes());
             if (rc != 0)
             {
                int offset = 0;
                target.SetValueBytes(before, ref offset);
-               SetDeviceState(param, tParamFlags.DEVICEVALUE_ERROR, (uint)rc);
+               SetDeviceState(param, tParamFlags.DEVICEVALUE_ERROR, (uint)rc, true);
                return;
             }
-            SetDeviceState(param, tParamFlags.DEVICEVALUE_FINISHED, 0);
+            SetDeviceState(param, tParamFlags.DEVICEVALUE_FINISHED, 0, true);
             m_AttrComp.ValueUpdate(param, side);
             // the device may change the other members of a record written by subindex (the actual
             // mode follows the target mode): they are read again
