@@ -67,11 +67,11 @@ namespace DeviceDriver
          AttributeComputation.ExecuteMethod(DDMethods.CDDMethod.GetMethodAttribute("__DDC_ADDONS.0.METHOD.__DDC__PERFORMIDENTCHECK"), Side);
          SetExecutionMode(eExecutionMode.NormalRunningMode);
          OnlineComputed.Reset();
-         ThreadPool.QueueUserWorkItem(delegate
+         new Thread(() =>
          {
             AttributeComputation.ComputeAll(eOnOfflineIdx.DEVICE_ONLINE);
             OnlineComputed.Set();
-         });
+         }) { IsBackground = true }.Start();
          return read;
       }
 

@@ -198,7 +198,7 @@ namespace DeviceDriver.DeviceInteraction
          if (side != eOnOfflineIdx.DEVICE_ONLINE)
             return;
          SetDeviceState(param, tParamFlags.DEVICEVALUE_INPROCESS, 0);
-         ThreadPool.QueueUserWorkItem(delegate { ReadFromDevice(param); });
+         new Thread(() => ReadFromDevice(param)) { IsBackground = true }.Start();
       }
 
       /// <summary>
