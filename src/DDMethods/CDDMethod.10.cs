@@ -712,11 +712,7 @@ namespace DeviceDriver.DDMethods
 			return __ddc__ToString(o, "");
 		}
 
-		/// <summary>
-		/// A negative short item id becomes a large uint, since the cast sign-extends: -1 gives
-		/// 4294967295.
-		/// </summary>
-		static uint __ddc__item_id(short itemid)
+		static uint __ddc__item_id(uint itemid)
 		{
 			return (uint)itemid;
 		}

@@ -60,7 +60,7 @@ namespace DeviceDriver.DDMethods
 
 				// Items 510 and 511 are read first so that the simulation choices later in the
 				// routine can depend on them.
-				dareaptr[0] = __ddc__item_id(510);
+				dareaptr[0] = __ddc__item_id(510u);
 				darea_indptr[0] = 0u;
 				c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 				// Each failure is handled the same way. The built-in error is displayed, and then,
@@ -92,7 +92,7 @@ namespace DeviceDriver.DDMethods
 				// has to come first, or a stale value would be used.
 				c = get_unsigned_value(ctx, dareaptr[0], darea_indptr[0], ref SimulationOn);
 
-				dareaptr[0] = __ddc__item_id(511);
+				dareaptr[0] = __ddc__item_id(511u);
 				darea_indptr[0] = 0u;
 				c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 				if (c != 0)
@@ -120,7 +120,7 @@ namespace DeviceDriver.DDMethods
 
 				// The lock word in item 565 is read here so a local lock can be detected before
 				// anything is written.
-				dareaptr[0] = __ddc__item_id(565);
+				dareaptr[0] = __ddc__item_id(565u);
 				darea_indptr[0] = 0u;
 				c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 				if (c != 0)
@@ -177,7 +177,7 @@ namespace DeviceDriver.DDMethods
 
 
 				/* save and set targed to OOS */
-				dareaptr[0] = __ddc__item_id(149);
+				dareaptr[0] = __ddc__item_id(149u);
 				// The saved mode comes from the ACTUAL member, not TARGET, so the check below
 				// reflects what the block is really doing.
 				darea_indptr[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -433,7 +433,7 @@ namespace DeviceDriver.DDMethods
 
 
 				/* code in */
-				dareaptr[0] = __ddc__item_id(565);
+				dareaptr[0] = __ddc__item_id(565u);
 				darea_indptr[0] = 0u;
 				c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 				if (c != 0)
@@ -659,7 +659,7 @@ namespace DeviceDriver.DDMethods
 					/* measured value (3) */
 					case 0:
 					case 1:
-						dareaptr[0] = __ddc__item_id(558);
+						dareaptr[0] = __ddc__item_id(558u);
 						darea_indptr[0] = 0u;
 						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1, "sim. off;sim. pulserate;sim. level", ref sel);
 						if (c != 0)
@@ -759,7 +759,7 @@ namespace DeviceDriver.DDMethods
 								dareaptr[0] = 0u;
 								break;
 							case 1u:
-								dareaptr[0] = __ddc__item_id(562);
+								dareaptr[0] = __ddc__item_id(562u);
 								value_min = 0;
 								// The pulse-rate value is an integer from 0 to 65535 inclusive.
 								// Anything outside that range brings up a note and then the prompt
@@ -844,7 +844,7 @@ namespace DeviceDriver.DDMethods
 								}
 								break;
 							case 2u:
-								dareaptr[0] = __ddc__item_id(561);
+								dareaptr[0] = __ddc__item_id(561u);
 								fvalue_min = 0f;
 								// The level value must lie between 0 and 100 inclusive.
 								fvalue_max = 100f;
@@ -929,7 +929,7 @@ namespace DeviceDriver.DDMethods
 					case 2u:
 						// The density menu is bound to item 559. Its third choice leads to the
 						// unit-dependent limits below.
-						dareaptr[0] = __ddc__item_id(559);
+						dareaptr[0] = __ddc__item_id(559u);
 						darea_indptr[0] = 0u;
 						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1, "sim. off;sim. pulserate;sim. density", ref sel);
 						if (c != 0)
@@ -1023,7 +1023,7 @@ namespace DeviceDriver.DDMethods
 								dareaptr[0] = 0u;
 								break;
 							case 1u:
-								dareaptr[0] = __ddc__item_id(562);
+								dareaptr[0] = __ddc__item_id(562u);
 								value_min = 0;
 								value_max = 0xFFFF;
 								while (!abort)
@@ -1106,7 +1106,7 @@ namespace DeviceDriver.DDMethods
 								// The unit is read fresh from the device at this point rather than
 								// taken from an earlier read, so the limits match the unit
 								// currently in the device.
-								dareaptr[0] = __ddc__item_id(512);
+								dareaptr[0] = __ddc__item_id(512u);
 								darea_indptr[0] = 0u;
 								c = read_value(ctx, dareaptr[0], darea_indptr[0]);
 								if (c != 0)
@@ -1196,7 +1196,7 @@ namespace DeviceDriver.DDMethods
 								// Item 563 is set only after the unit lookup. The lookup reused
 								// dareaptr to read item 510, so setting 563 earlier would have
 								// been overwritten.
-								dareaptr[0] = __ddc__item_id(563);
+								dareaptr[0] = __ddc__item_id(563u);
 								// abort was cleared before this switch, so the prompt repeats
 								// until a value falls inside fvalue_min..fvalue_max. The check is
 								// inclusive at both ends. It leaves the loop only by an accepted
@@ -1283,7 +1283,7 @@ namespace DeviceDriver.DDMethods
 					case 3u:
 						// The concentration menu is bound to item 560. It has the same off and
 						// pulse-rate branches as the other two menus.
-						dareaptr[0] = __ddc__item_id(560);
+						dareaptr[0] = __ddc__item_id(560u);
 						darea_indptr[0] = 0u;
 						c = select_from_menu(ctx, "simulation : {0}", dareaptr, darea_indptr, 1, "sim. off;sim. pulserate;sim. concentr.", ref sel);
 						if (c != 0)
@@ -1377,7 +1377,7 @@ namespace DeviceDriver.DDMethods
 								dareaptr[0] = 0u;
 								break;
 							case 1u:
-								dareaptr[0] = __ddc__item_id(562);
+								dareaptr[0] = __ddc__item_id(562u);
 								value_min = 0;
 								value_max = 0xFFFF;
 								while (!abort)
@@ -1457,7 +1457,7 @@ namespace DeviceDriver.DDMethods
 								}
 								break;
 							case 2u:
-								dareaptr[0] = __ddc__item_id(564);
+								dareaptr[0] = __ddc__item_id(564u);
 								// The concentration value is accepted anywhere from -99999 to
 								// 99999.
 								fvalue_min = -99999f;
@@ -1575,7 +1575,7 @@ namespace DeviceDriver.DDMethods
 						}
 						// dareaptr may still point at a simulation item at this point, so it is
 						// reset to the code item before writing.
-						dareaptr[0] = __ddc__item_id(565);
+						dareaptr[0] = __ddc__item_id(565u);
 						darea_indptr[0] = 0u;
 						switch (sel)
 						{
@@ -1669,7 +1669,7 @@ namespace DeviceDriver.DDMethods
 
 					// The mode item is selected again here because the simulation steps left other
 					// items in dareaptr.
-					dareaptr[0] = __ddc__item_id(149);
+					dareaptr[0] = __ddc__item_id(149u);
 					darea_indptr[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 					// A selection outside 1..3 writes nothing and leaves io_mode_target at 0.
 					switch (sel)
