@@ -14,11 +14,12 @@ namespace DeviceDriver.AttributeComputation
       /// </summary>
       private struct tEnumeration_const
       {
-         internal tEnumeration_const(short tlo_id, uint[] values, ushort[] textIds)
+         /// <summary>Without text ids, each item's value is its text id (the unit codes).</summary>
+         internal tEnumeration_const(short tlo_id, uint[] values, ushort[] textIds = null)
          {
             this.tlo_id = tlo_id;
             this.values = values;
-            this.textIds = textIds;
+            this.textIds = textIds ?? Array.ConvertAll(values, v => (ushort)v);
          }
          internal readonly short tlo_id;
          internal readonly uint[] values;
@@ -36,13 +37,13 @@ namespace DeviceDriver.AttributeComputation
       /// </summary>
       private static readonly tEnumeration_const[] allEnumerations_const =
       {
-         new tEnumeration_const(298, s_ScaleUnits, Array.ConvertAll(s_ScaleUnits, v => (ushort)v)),
-         new tEnumeration_const(302, s_ScaleUnits, Array.ConvertAll(s_ScaleUnits, v => (ushort)v)),
-         new tEnumeration_const(391, s_ScaleUnits, Array.ConvertAll(s_ScaleUnits, v => (ushort)v)),
-         new tEnumeration_const(395, s_ScaleUnits, Array.ConvertAll(s_ScaleUnits, v => (ushort)v)),
-         new tEnumeration_const(494, s_ScaleUnits, Array.ConvertAll(s_ScaleUnits, v => (ushort)v)),
-         new tEnumeration_const(570, s_TemperatureUnits, Array.ConvertAll(s_TemperatureUnits, v => (ushort)v)),
-         new tEnumeration_const(515, s_DistanceUnits, Array.ConvertAll(s_DistanceUnits, v => (ushort)v)),
+         new tEnumeration_const(298, s_ScaleUnits),
+         new tEnumeration_const(302, s_ScaleUnits),
+         new tEnumeration_const(391, s_ScaleUnits),
+         new tEnumeration_const(395, s_ScaleUnits),
+         new tEnumeration_const(494, s_ScaleUnits),
+         new tEnumeration_const(570, s_TemperatureUnits),
+         new tEnumeration_const(515, s_DistanceUnits),
          new tEnumeration_const(727, s_IdentCheckResults, new ushort[] { 1, 2, 3, 4, 5, 6 }),
       };
 
