@@ -191,7 +191,14 @@ namespace Frame
             case "write":
                if (param == eParamIdx.noParamIdx)
                   return "not a parameter: " + name;
-               return driver.WriteParameter(param, value) ? "written" : "refused by the device (response code " + driver.AttributeComputation.DeviceInteraction.DevParameterGetResponsecode(param) + ")";
+               try
+               {
+                  return driver.WriteParameter(param, value) ? "written" : "refused by the device (response code " + driver.AttributeComputation.DeviceInteraction.DevParameterGetResponsecode(param) + ")";
+               }
+               catch (Exception e) when (e is FormatException || e is OverflowException)
+               {
+                  return "not a value: " + value;
+               }
             case "show":
                if (id == 0)
                   return "unknown name " + name;
