@@ -484,9 +484,9 @@ namespace DeviceDriver.DDMethods
                 // The whole buffer is zeroed first, so any unwritten tail stays terminated.
                 for (int i = 0; i < _string.Length; ++i) _string[i] = 0;
 
-                // The bound is i <= maxlen, so up to maxlen + 1 characters are copied, e.g. maxlen
-                // 10 fills indices 0 to 10.
-                for (int i = 0; (i < str.Length) && (i <= maxlen); ++i)
+                // The bound is i < maxlen - 1, so up to maxlen - 1 characters are copied, e.g. maxlen
+                // 10 fills indices 0 to 8 and leaves room for the terminator.
+                for (int i = 0; (i < str.Length) && (i < maxlen - 1); ++i)
                 {
                     char c = str[i];
                     byte[] ch = new byte[5];
@@ -890,11 +890,11 @@ namespace DeviceDriver.DDMethods
                 }
                 ((DeviceDriver.AttributeComputation.CProducerConsumer)context.m_AttributeComputation).StopObserve((Types.eAttributeIdx)attrIdx, context.m_OnOffl, receiver.ObserverCallback);
 
-                // Order matters: the error flag wins over a timeout, and a timeout wins over the
-                // finished flag.
+                // Order matters: the error flag wins over a timeout or abort, and a timeout or
+                // abort wins over the finished flag.
                 if (valueConfirmedWithErrorFlag)
                     rc = eBIRC.BLTIN_FAIL_COMM_ERROR;
-                else if (waitForReadTimeout)
+                else if (waitForReadTimeout || AbortMethodStatus)
                     rc = eBIRC.BLTIN_CANNOT_READ_VARIABLE;
                 else if (valueConfirmedWithFinishedFlag)
                     rc = eBIRC.BLTIN_SUCCESS;
@@ -950,9 +950,10 @@ namespace DeviceDriver.DDMethods
             context.m_AttributeComputation.DeviceInteraction.SetValue((Types.eParamIdx)paramIdx, context.m_OnOffl, send_value, null);
             if (context.m_OnOffl == global::Types.eOnOfflineIdx.DEVICE_ONLINE)
             {
-                // Polls every 100 ms with no timeout, so this blocks until the device reports
-                // DEVICEVALUE_FINISHED or DEVICEVALUE_ERROR; finished is checked first when both
-                // are set.
+                // Polls every 100 ms until the device reports DEVICEVALUE_FINISHED or
+                // DEVICEVALUE_ERROR, the method is aborted or 10 s pass; finished is checked first
+                // when both are set.
+                int waited_ms = 0;
                 for (; ; )
                 {
 					global::Types.tParamFlags paramFlags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags((Types.eParamIdx)paramIdx);
@@ -961,16 +962,17 @@ namespace DeviceDriver.DDMethods
 						rc = eBIRC.BLTIN_SUCCESS;
 						break;
 					}
-					else if ((paramFlags & global::Types.tParamFlags.DEVICEVALUE_ERROR) != 0)
+					else if ((paramFlags & global::Types.tParamFlags.DEVICEVALUE_ERROR) != 0 || waited_ms >= 10000 || context.m_AttributeComputation.SDKModule.isOfflineAborted())
 					{
 						rc = eBIRC.BLTIN_FAIL_COMM_ERROR;
 						break;
 					}
 					System.Threading.Thread.Sleep(100);
+					waited_ms += 100;
                 }
                 // Only online sends drop their backup entry, after the device has confirmed with
-                // either the finished or the error flag; offline the entry stays and can still be
-                // rolled back.
+                // either the finished or the error flag or the wait has ended; offline the entry
+                // stays and can still be rolled back.
                 RemoveFromBackup(context, id, member_id);
             }
             return (int)rc;
