@@ -120,7 +120,8 @@ namespace DeviceDriver.DDMethods
           // Read Actual Mode from device
           new_item_ids[0] = __ddc__item_id( 161 );
           new_member_ids[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
-          builtin_status = get_unsigned_value( ctx, new_item_ids[0], new_member_ids[0], ref uvalm2 );
+          builtin_status = read_value( ctx, new_item_ids[0], new_member_ids[0] );
+          if( builtin_status == 0 ) builtin_status = get_unsigned_value( ctx, new_item_ids[0], new_member_ids[0], ref uvalm2 );
           if( builtin_status != 0 )
           {
             display_builtin_error( ctx, builtin_status );

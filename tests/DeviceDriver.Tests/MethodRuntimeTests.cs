@@ -53,5 +53,17 @@ namespace DeviceDriver.Tests
          Assert.Contains("Deutsch", output.ToString());
          Assert.Equal("0", d.Read("DISPTB.0.LANGUAGESET7"));
       }
+
+      [Fact]
+      public void TheDisplayMethodTakesTheActualModeFromTheDevice()
+      {
+         Driver d = new Driver();
+         d.Drv.GoOnline();
+         d.SetDeviceValue("DISPTB.0.MODE_BLK.ACTUAL", 128);
+         StringWriter output = new StringWriter();
+         // out of service in the device already: the first question is the language
+         Run(d, "DISPTB.0.METHOD.DISPLAY", "abort\n", output);
+         Assert.Contains("language", output.ToString());
+      }
    }
 }
