@@ -23,7 +23,7 @@ namespace DeviceDriver.AttributeComputation
 			uint value = unitsIndexValue.value;
 			// Resolves the attribute that holds the list of allowed units for this block. Nothing
 			// in this method interprets the two arguments beyond the lookup.
-			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(302, 8);
+			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(302, (int)eAttributeBaseIdx.EnumerationList);
 			// The unit list may itself be computed, so it is refreshed for the same view before
 			// lookup. Reading it first could map the index against an outdated list.
 			if (Attribute_const[(int)unitListAttr].StartCompute != null)
@@ -130,7 +130,7 @@ namespace DeviceDriver.AttributeComputation
 			newUnit = 0;
 			CAttrValueEnum2 unitsIndexValue = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX, idx);
 			uint value = unitsIndexValue.value;
-			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(391, 8);
+			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(391, (int)eAttributeBaseIdx.EnumerationList);
 			if (Attribute_const[(int)unitListAttr].StartCompute != null)
 			{
 				Attribute_const[(int)unitListAttr].StartCompute(me, unitListAttr, idx);
@@ -257,7 +257,7 @@ namespace DeviceDriver.AttributeComputation
 			newUnit = 0;
 			CAttrValueEnum2 unitsIndexValue = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE3_UNITS_INDEX, idx);
 			uint value = unitsIndexValue.value;
-			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(395, 8);
+			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(395, (int)eAttributeBaseIdx.EnumerationList);
 			if (Attribute_const[(int)unitListAttr].StartCompute != null)
 			{
 				Attribute_const[(int)unitListAttr].StartCompute(me, unitListAttr, idx);
@@ -331,7 +331,7 @@ namespace DeviceDriver.AttributeComputation
 			newUnit = 0;
 			CAttrValueEnum2 unitsIndexValue = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM88_TEMPERATUREUNIT16, idx);
 			uint value = unitsIndexValue.value;
-			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(570, 8);
+			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(570, (int)eAttributeBaseIdx.EnumerationList);
 			if (Attribute_const[(int)unitListAttr].StartCompute != null)
 			{
 				Attribute_const[(int)unitListAttr].StartCompute(me, unitListAttr, idx);
@@ -397,7 +397,7 @@ namespace DeviceDriver.AttributeComputation
 			newUnit = 0;
 			CAttrValueEnum2 unitsIndexValue = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM33_PIPEDIAMUNIT16, idx);
 			uint value = unitsIndexValue.value;
-			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(515, 8);
+			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(515, (int)eAttributeBaseIdx.EnumerationList);
 			if (Attribute_const[(int)unitListAttr].StartCompute != null)
 			{
 				Attribute_const[(int)unitListAttr].StartCompute(me, unitListAttr, idx);
@@ -463,7 +463,7 @@ namespace DeviceDriver.AttributeComputation
 			newUnit = 0;
 			CAttrValueEnum2 unitsIndexValue = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_GTB_0_PARAM15_PRIMARY_VALUE_RANGE3_UNITS_INDEX, idx);
 			uint value = unitsIndexValue.value;
-			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(494, 8);
+			eAttributeIdx unitListAttr = CAttributeIdTable.GetTLOAttributeId(494, (int)eAttributeBaseIdx.EnumerationList);
 			if (Attribute_const[(int)unitListAttr].StartCompute != null)
 			{
 				Attribute_const[(int)unitListAttr].StartCompute(me, unitListAttr, idx);

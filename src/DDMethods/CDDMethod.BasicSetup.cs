@@ -10,7 +10,7 @@ namespace DeviceDriver.DDMethods
 			#pragma warning disable 168
 			#pragma warning disable 219
 			DeviceDriver.AttributeComputation.CAttributeComputation     attrib = me;
-			DeviceDriver.AttributeComputation.CProducerConsumer dd = (DeviceDriver.AttributeComputation.CProducerConsumer)(object)me;
+			DeviceDriver.AttributeComputation.CProducerConsumer dd = (DeviceDriver.AttributeComputation.CProducerConsumer)me;
 			// The context carries the method name. That name also appears in the error text
 			// emitted when the method aborts.
 			CDDMethodContext Ctx = new CDDMethodContext(dd, attr, OnOffl, "GTB.0.METHOD.BASIC_SETUP");

@@ -308,7 +308,7 @@ namespace DeviceDriver.DDMethods
                             foreach (CDDMethod.CParamBackup item in m_ParamBackup)
                             {
                                 paramIdx = mapItemXMember2Param(item.itemId, item.memberId, out member_index);
-                                this.m_AttributeComputation.DeviceInteraction.AttributeComputationProdCons.ValueUpdate((Types.eParamIdx)paramIdx, this.m_OnOffl);
+                                this.m_AttributeComputation.DeviceInteraction.AttributeComputationProdCons.ValueUpdate(paramIdx, this.m_OnOffl);
                             }
                             m_ParamBackup.Clear();
 							break;
@@ -352,7 +352,7 @@ namespace DeviceDriver.DDMethods
                                 // Entries must be boxed uint values; anything else throws on this
                                 // cast and ends the loop through the catch.
                                 method_id = (uint)m_AbortMethods[abort_idx];
-                                Types.eAttributeIdx attrIdx = DeviceDriver.AttributeIdTable.CAttributeIdTable.GetTLOAttributeId((short)method_id, 2);
+                                Types.eAttributeIdx attrIdx = DeviceDriver.AttributeIdTable.CAttributeIdTable.GetTLOAttributeId((short)method_id, (int)Types.eAttributeBaseIdx.MethodDefinition);
 
                                 // following change allows to copie parameters linked with gui parameter
                                 // og another instance of the method
@@ -443,7 +443,7 @@ namespace DeviceDriver.DDMethods
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
 
             short tlo_id = context.m_AttributeComputation.DeviceInteraction.DevParameterGetTLOId(paramIdx);
-            Types.eAttributeIdx value_attrIdx = DeviceDriver.AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(tlo_id, 8);
+            Types.eAttributeIdx value_attrIdx = DeviceDriver.AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(tlo_id, (int)Types.eAttributeBaseIdx.EnumerationList);
 
             // 1. get number of supported STATUS_STRING values
             global::Types.tAttributeFlags attrFlags;
@@ -533,7 +533,7 @@ namespace DeviceDriver.DDMethods
             eBIRC rc = eBIRC.BLTIN_SUCCESS;
             int member_index;
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             if (val is Types.CParamValueString)
             {
                 rc = eBIRC.BLTIN_SUCCESS;
@@ -586,7 +586,7 @@ namespace DeviceDriver.DDMethods
             eBIRC rc = eBIRC.BLTIN_VALUE_NOT_SET;
             int member_index;
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
 
             // backup
             AppendToBackup(context, id, member_id, val.GetValueBytes());
@@ -627,7 +627,7 @@ namespace DeviceDriver.DDMethods
             eBIRC rc = eBIRC.BLTIN_VALUE_NOT_SET;
             int member_index;
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
 
             // backup
             AppendToBackup(context, id, member_id, val.GetValueBytes());
@@ -658,7 +658,7 @@ namespace DeviceDriver.DDMethods
             eBIRC rc = eBIRC.BLTIN_VALUE_NOT_SET;
             int member_index;
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
 
             // backup
             AppendToBackup(context, id, member_id, val.GetValueBytes());
@@ -687,7 +687,7 @@ namespace DeviceDriver.DDMethods
             eBIRC rc = eBIRC.BLTIN_VALUE_NOT_SET;
             int member_index;
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
            
 
             // backup
@@ -737,7 +737,7 @@ namespace DeviceDriver.DDMethods
             eBIRC rc = eBIRC.BLTIN_VALUE_NOT_SET;
             int member_index;
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
 
             // backup
             AppendToBackup(context, id, member_id, val.GetValueBytes());
@@ -773,7 +773,7 @@ namespace DeviceDriver.DDMethods
             eBIRC rc = eBIRC.BLTIN_VALUE_NOT_SET;
             int member_index;
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
 
             // backup
             AppendToBackup(context, id, member_id, val.GetValueBytes());
@@ -814,7 +814,7 @@ namespace DeviceDriver.DDMethods
             {
                 int member_index;
                 eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-                Int32 attrIdx = (Int32)DeviceDriver.Types.CAttributeIdx.ParamIdx2ValueAttrIdx((Types.eParamIdx)paramIdx);
+                Types.eAttributeIdx attrIdx = DeviceDriver.Types.CAttributeIdx.ParamIdx2ValueAttrIdx(paramIdx);
 
                 ObserverCallbackReceiver receiver = new ObserverCallbackReceiver();
 
@@ -823,10 +823,10 @@ namespace DeviceDriver.DDMethods
                 context.m_LastAccessedItemId = id;
                 context.m_LastAccessedMemberId = member_id;
 
-                ((DeviceDriver.AttributeComputation.CProducerConsumer)context.m_AttributeComputation).StartObserve((Types.eAttributeIdx)attrIdx, context.m_OnOffl, receiver.ObserverCallback);
+                ((DeviceDriver.AttributeComputation.CProducerConsumer)context.m_AttributeComputation).StartObserve(attrIdx, context.m_OnOffl, receiver.ObserverCallback);
 
                 // clear the flag attribute_update_pending 
-                context.m_AttributeComputation.DeviceInteraction.Destroy((Types.eParamIdx)paramIdx, context.m_OnOffl);
+                context.m_AttributeComputation.DeviceInteraction.Destroy(paramIdx, context.m_OnOffl);
 
 				// Confirmation as response from the remote device within read:
                 bool valueInprocessReceived = false;
@@ -888,7 +888,7 @@ namespace DeviceDriver.DDMethods
 
                     }
                 }
-                ((DeviceDriver.AttributeComputation.CProducerConsumer)context.m_AttributeComputation).StopObserve((Types.eAttributeIdx)attrIdx, context.m_OnOffl, receiver.ObserverCallback);
+                ((DeviceDriver.AttributeComputation.CProducerConsumer)context.m_AttributeComputation).StopObserve(attrIdx, context.m_OnOffl, receiver.ObserverCallback);
 
                 // Order matters: the error flag wins over a timeout or abort, and a timeout or
                 // abort wins over the finished flag.
@@ -939,15 +939,15 @@ namespace DeviceDriver.DDMethods
             object send_value;
             // String parameters are sent by their string value; any other value must implement
             // IAttrValueSingleValueBase, or the cast below throws InvalidCastException.
-            if (context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl) is global::Types.IParamValueString)
-                send_value = ((global::Types.IParamValueString)context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl)).GetValue();
+            if (context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl) is global::Types.IParamValueString)
+                send_value = ((global::Types.IParamValueString)context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl)).GetValue();
             else
-                send_value = ((global::Types.IAttrValueSingleValueBase)context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl)).GetValueAnyType();
+                send_value = ((global::Types.IAttrValueSingleValueBase)context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl)).GetValueAnyType();
 
             context.m_LastAccessedItemId = id;
             context.m_LastAccessedMemberId = member_id;
             // Send_value
-            context.m_AttributeComputation.DeviceInteraction.SetValue((Types.eParamIdx)paramIdx, context.m_OnOffl, send_value, null);
+            context.m_AttributeComputation.DeviceInteraction.SetValue(paramIdx, context.m_OnOffl, send_value, null);
             if (context.m_OnOffl == global::Types.eOnOfflineIdx.DEVICE_ONLINE)
             {
                 // Polls every 100 ms until the device reports DEVICEVALUE_FINISHED or
@@ -956,7 +956,7 @@ namespace DeviceDriver.DDMethods
                 int waited_ms = 0;
                 for (; ; )
                 {
-					global::Types.tParamFlags paramFlags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags((Types.eParamIdx)paramIdx);
+					global::Types.tParamFlags paramFlags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags(paramIdx);
 					if ((paramFlags & global::Types.tParamFlags.DEVICEVALUE_FINISHED) != 0)
 					{
 						rc = eBIRC.BLTIN_SUCCESS;
@@ -1001,7 +1001,7 @@ namespace DeviceDriver.DDMethods
 			CDeviceDriver.Fail("resolve_array_ref() not implemented", log);
             int member_index;
             eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out member_index);
-            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+            Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             Types.CAttrValueMembers val2 = val as Types.CAttrValueMembers;
             Types.eAttributeIdx refAttrIdx = (Types.eAttributeIdx)val2.GetItem_Reference((UInt16)member_index);
 
@@ -1033,7 +1033,7 @@ namespace DeviceDriver.DDMethods
                     int member_index;
                     // A null indices array means member 0 for every item.
                     eParamIdx paramIdx = mapItemXMember2Param(ids[i], (uint)(indices != null ? indices[i] : 0), out member_index);
-                    Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue((Types.eParamIdx)paramIdx, context.m_OnOffl);
+                    Types.IParamValue val = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
                     prompt_values[i] = ((global::Types.IAttrValueSingleValueBase)val).GetValueString();
                 }
             }

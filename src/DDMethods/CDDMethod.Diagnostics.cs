@@ -12,7 +12,7 @@ public partial class CDDMethod {
 /// the catch blocks, and the caller gets an exception afterwards.
 /// </summary>
 internal static void DDMethod_attrIdx_DIAGTB_0_METHOD1_diagnostics_cil_method_definition_attr(DeviceDriver.AttributeComputation.CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, global::Types.eOnOfflineIdx OnOffl) {
-	DeviceDriver.AttributeComputation.CProducerConsumer this_ev = (DeviceDriver.AttributeComputation.CProducerConsumer)(object)me;
+	DeviceDriver.AttributeComputation.CProducerConsumer this_ev = (DeviceDriver.AttributeComputation.CProducerConsumer)me;
 	// The context carries the method name used in the abort messages below. TerminateMethod in the
 	// finally block releases it on every path.
 	CDDMethodContext c = new CDDMethodContext(this_ev, attr, OnOffl, "DIAGTB.0.METHOD.DIAGNOSTICS");

@@ -11,7 +11,7 @@ namespace DeviceDriver.DDMethods
     internal static void DDMethod_attrIdx_DISPTB_0_METHOD1_display_cil_method_definition_attr(
       CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx OnOffl )
     {
-      CProducerConsumer producer = (CProducerConsumer) (object) me;
+      CProducerConsumer producer = (CProducerConsumer) me;
       // The context carries the method name so that every abort and error message refers to it. It
       // must be ended by TerminateMethod in the finally block.
       CDDMethodContext ctx = new CDDMethodContext(

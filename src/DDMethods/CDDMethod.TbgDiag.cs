@@ -21,7 +21,7 @@ namespace DeviceDriver.DDMethods
 		 static internal void DDMethod_attrIdx_GTB_0_METHOD8_tbg_diag_cil_method_definition_attr(CAttributeComputation  me, eAttributeIdx attr, eOnOfflineIdx OnOffl) {
         // CAttributeComputation is cast through object so the same instance can be used as a
         // CProducerConsumer. This cast throws InvalidCastException if the instance is not one.
-        CProducerConsumer me_ = (CProducerConsumer)((object) me);
+        CProducerConsumer me_ = (CProducerConsumer)me;
         // The context name must stay identical to the name used in the error messages below so
         // that log entries match the method.
         CDDMethodContext CTX = new CDDMethodContext(me_,attr,OnOffl ,"GTB.0.METHOD.TBG_DIAG");
