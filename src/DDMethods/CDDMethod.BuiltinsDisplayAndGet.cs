@@ -9,9 +9,9 @@ namespace DeviceDriver.DDMethods {
         /// refreshed while waiting. Resets the status to running before returning 0.
         /// </summary>
         private static int display_dynamics(CDDMethod.CDDMethodContext context, string prompt, uint[] ids, uint[] indices, int id_count) {
-            global::Types.tAttributeFlags a;
-            global::Types.tParamFlags b;
-            global::Types.eOnOfflineIdx c;
+            global::Types.tAttributeFlags attrFlags;
+            global::Types.tParamFlags paramFlags;
+            global::Types.eOnOfflineIdx side;
             object[] array = new object[0];
 
             if(id_count > 0) {
@@ -36,16 +36,16 @@ namespace DeviceDriver.DDMethods {
             context.m_GUI.DialogButton1(CMethodGUIBase.eButtonStatus.Display);
             context.m_GUI.SetVisibleDialogElems(CMethodGUIBase.eVisibleElems.Prompt | CMethodGUIBase.eVisibleElems.Icon | CMethodGUIBase.eVisibleElems.Button1);
 
-            c = default(global::Types.eOnOfflineIdx);
+            side = default(global::Types.eOnOfflineIdx);
             // The only exit is the button reading Activated. Unlike get_acknowledgement, there is
             // no abort and no timeout, so the method thread blocks until then.
             while(true) {
-                // Polls the button parameter every 100 ms. The value is read only when bit 0x10 is
-                // set in the returned attribute flags. The value must cast to both IAttrValueEnum1
+                // Polls the button parameter every 100 ms. The value is read only when the value-valid
+                // flag is set in the returned attribute flags. The value must cast to both IAttrValueEnum1
                 // and IAttrValueUnsignedInteger1, or an InvalidCastException ends the method.
-                object d2 = context.m_AttributeComputation.TriggerObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, c, out a, out b);
-                if(((int)a & 0x10) != 0) {
-                    CMethodGUIBase.eButtonStatus status = (CMethodGUIBase.eButtonStatus)((global::Types.IAttrValueUnsignedInteger1)(global::Types.IAttrValueEnum1)d2).GetValue();
+                object buttonValue = context.m_AttributeComputation.TriggerObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, side, out attrFlags, out paramFlags);
+                if((attrFlags & global::Types.tAttributeFlags.AttrValueValid) != 0) {
+                    CMethodGUIBase.eButtonStatus status = (CMethodGUIBase.eButtonStatus)((global::Types.IAttrValueUnsignedInteger1)(global::Types.IAttrValueEnum1)buttonValue).GetValue();
                     if(status == CMethodGUIBase.eButtonStatus.Activated)
                         break;
                 }
