@@ -14,8 +14,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD14_EnsureChangedGammaLinearisationLevel_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.ENSURECHANGEDGAMMALINEARISATIONLEVEL");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.ENSURECHANGEDGAMMALINEARISATIONLEVEL");
 
 			try
 			{
@@ -71,19 +71,19 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				// ResetAbort cancels the pending thread abort. Without it the runtime would
 				// re-raise the abort at the end of this catch, and the error report and the throw
 				// after finally would not run as written.
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.ENSURECHANGEDGAMMALINEARISATIONLEVEL:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.ENSURECHANGEDGAMMALINEARISATIONLEVEL:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.ENSURECHANGEDGAMMALINEARISATIONLEVEL:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.ENSURECHANGEDGAMMALINEARISATIONLEVEL:  " + ex.Message);
 			}
 			finally
 			{
@@ -104,8 +104,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD15_EnsureChangedMeasurementMode_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.ENSURECHANGEDMEASUREMENTMODE");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.ENSURECHANGEDMEASUREMENTMODE");
 
 			try
 			{
@@ -150,16 +150,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.ENSURECHANGEDMEASUREMENTMODE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.ENSURECHANGEDMEASUREMENTMODE:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.ENSURECHANGEDMEASUREMENTMODE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.ENSURECHANGEDMEASUREMENTMODE:  " + ex.Message);
 			}
 			finally
 			{
@@ -176,8 +176,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD16_post_write_MasterSlaveMode_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_MASTERSLAVEMODE");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_MASTERSLAVEMODE");
 
 			try
 			{
@@ -185,16 +185,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_MASTERSLAVEMODE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_MASTERSLAVEMODE:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_MASTERSLAVEMODE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_MASTERSLAVEMODE:  " + ex.Message);
 			}
 			finally
 			{
@@ -211,8 +211,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD17_post_write_MeasurementMode_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_MEASUREMENTMODE");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_MEASUREMENTMODE");
 
 			try
 			{
@@ -220,16 +220,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_MEASUREMENTMODE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_MEASUREMENTMODE:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_MEASUREMENTMODE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_MEASUREMENTMODE:  " + ex.Message);
 			}
 			finally
 			{
@@ -246,8 +246,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD18_post_write_CalibrationPointDensity_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONPOINTDENSITY");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONPOINTDENSITY");
 
 			try
 			{
@@ -255,16 +255,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONPOINTDENSITY:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONPOINTDENSITY:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONPOINTDENSITY:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONPOINTDENSITY:  " + ex.Message);
 			}
 			finally
 			{
@@ -281,8 +281,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD19_post_write_UseOfCalPoint_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_USEOFCALPOINT");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_USEOFCALPOINT");
 
 			try
 			{
@@ -290,16 +290,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_USEOFCALPOINT:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_USEOFCALPOINT:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_USEOFCALPOINT:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_USEOFCALPOINT:  " + ex.Message);
 			}
 			finally
 			{
@@ -315,8 +315,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD20_post_write_SensLinTableNumber_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_SENSLINTABLENUMBER");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_SENSLINTABLENUMBER");
 
 			try
 			{
@@ -324,16 +324,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_SENSLINTABLENUMBER:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_SENSLINTABLENUMBER:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_SENSLINTABLENUMBER:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_SENSLINTABLENUMBER:  " + ex.Message);
 			}
 			finally
 			{
@@ -351,8 +351,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD21_post_write_BackgrCalib_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_BACKGRCALIB");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_BACKGRCALIB");
 
 			try
 			{
@@ -419,16 +419,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_BACKGRCALIB:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_BACKGRCALIB:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_BACKGRCALIB:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_BACKGRCALIB:  " + ex.Message);
 			}
 			finally
 			{
@@ -445,8 +445,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD22_post_write_CalibrationStartStop_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONSTARTSTOP");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONSTARTSTOP");
 
 			try
 			{
@@ -456,16 +456,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONSTARTSTOP:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONSTARTSTOP:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONSTARTSTOP:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_CALIBRATIONSTARTSTOP:  " + ex.Message);
 			}
 			finally
 			{
@@ -482,8 +482,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD23_post_write_ResetDev_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_RESETDEV");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_WRITE_RESETDEV");
 
 			try
 			{
@@ -510,16 +510,16 @@ namespace DeviceDriver.DDMethods
 				send_value(XContext, __ddc__item_id(222), 0);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_RESETDEV:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_RESETDEV:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_RESETDEV:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_WRITE_RESETDEV:  " + ex.Message);
 			}
 			finally
 			{
@@ -535,8 +535,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD24_post_read_AvgPulsRate_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_READ_AVGPULSRATE");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_READ_AVGPULSRATE");
 
 			try
 			{
@@ -546,16 +546,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_AVGPULSRATE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_AVGPULSRATE:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_AVGPULSRATE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_AVGPULSRATE:  " + ex.Message);
 			}
 			finally
 			{
@@ -571,8 +571,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD25_post_read_BackgrCalib_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_READ_BACKGRCALIB");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_READ_BACKGRCALIB");
 
 			try
 			{
@@ -581,16 +581,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_BACKGRCALIB:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_BACKGRCALIB:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_BACKGRCALIB:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_BACKGRCALIB:  " + ex.Message);
 			}
 			finally
 			{
@@ -607,8 +607,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD26_post_read_SensorOutValue_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_READ_SENSOROUTVALUE");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_READ_SENSOROUTVALUE");
 
 			try
 			{
@@ -640,16 +640,16 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(XContext);
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_SENSOROUTVALUE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_SENSOROUTVALUE:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_SENSOROUTVALUE:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_SENSOROUTVALUE:  " + ex.Message);
 			}
 			finally
 			{
@@ -666,8 +666,8 @@ namespace DeviceDriver.DDMethods
 		/// </summary>
 		internal static void DDMethod_attrIdx_DTMObjects_0_METHOD27_post_read_ActualError_cil_method_definition_attr(ACW.CAttributeComputation me, AD attr, DrvTypes.eOnOfflineIdx OnOffl)
 		{
-			ACW.CProducerConsumer o = (ACW.CProducerConsumer) me;
-			CDDMethodContext XContext = new CDDMethodContext(o, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_READ_ACTUALERROR");
+			ACW.CProducerConsumer producer = (ACW.CProducerConsumer) me;
+			CDDMethodContext XContext = new CDDMethodContext(producer, attr, OnOffl, "DTMOBJECTS.0.METHOD.POST_READ_ACTUALERROR");
 
 			try
 			{
@@ -721,16 +721,16 @@ namespace DeviceDriver.DDMethods
 				}
 
 			}
-			catch (ThreadAbortException L)
+			catch (ThreadAbortException ex)
 			{
 				System.Threading.Thread.ResetAbort();
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_ACTUALERROR:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_ACTUALERROR:  " + ex.Message);
 			}
-			catch (Exception L)
+			catch (Exception ex)
 			{
 				XContext.m_Aborting = true;
-				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_ACTUALERROR:  " + L.Message);
+				me.DeviceInteraction.EmitError("abort DD-Method DTMOBJECTS.0.METHOD.POST_READ_ACTUALERROR:  " + ex.Message);
 			}
 			finally
 			{
