@@ -26,7 +26,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH8_MasterSlaveMode_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH8_MasterSlaveMode_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				// Every refresh entry wraps a static method that takes the instance as 'me', so
 				// this table can be static and shared by all instances.
@@ -36,7 +36,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH9_BackgrCalib_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH9_BackgrCalib_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH9_BackgrCalib_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -44,7 +44,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH10_CalibrationStartStop_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH10_CalibrationStartStop_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH10_CalibrationStartStop_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -52,7 +52,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH11_AvgPulseRate_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH11_AvgPulseRate_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH11_AvgPulseRate_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -60,7 +60,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH12_CalibrationPointLevel_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH12_CalibrationPointLevel_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH12_CalibrationPointLevel_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -68,7 +68,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH13_GammaLinearisationLevel_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH13_GammaLinearisationLevel_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH13_GammaLinearisationLevel_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -76,7 +76,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DIAGTB_0_REFRESH1_ResetDev_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_DIAGTB_0_REFRESH1_ResetDev_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DIAGTB_0_REFRESH1_ResetDev_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -85,7 +85,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx___analog_input_block_0_UNIT1___unit_ai_xd_cil_unit_relation_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_0_UNIT1___unit_ai_xd_cil_unit_relation_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet)
 			                      ,new AttrList_StringId(eAttributeIdx.attrIdx___analog_input_block_0_UNIT1___unit_ai_xd_cil_unit_relation_attr
 			                      					, eAttributeIdx.attrIdx___analog_input_block_0_PARAM9_SIMULATE4_TRANSDUCER_VALUE___PARAM_VIEW_UNIT_ID
 			                      					, eAttributeIdx.attrIdx___analog_input_block_0_PARAM9_SIMULATE2_SIMULATE_VALUE___PARAM_VIEW_UNIT_ID
@@ -99,7 +99,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet)
 			                      ,new AttrList_StringId(eAttributeIdx.attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr
 			                      					, eAttributeIdx.attrIdx___analog_input_block_0_PARAM8_OUT2_VALUE___PARAM_VIEW_UNIT_ID
 			                      					, eAttributeIdx.attrIdx___analog_input_block_0_PARAM11_OUT_SCALE1_EU_100___PARAM_VIEW_UNIT_ID
@@ -122,7 +122,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_validity_attr(me,attr,idx)
@@ -130,7 +130,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_validity_attr(me,attr,idx)
@@ -138,7 +138,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM84_PRESAVGPULSERATE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM84_PRESAVGPULSERATE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM84_PRESAVGPULSERATE_cil_validity_attr(me,attr,idx)
@@ -146,7 +146,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM85_AVGRAWPULSERATE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM85_AVGRAWPULSERATE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM85_AVGRAWPULSERATE_cil_validity_attr(me,attr,idx)
@@ -154,7 +154,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM86_MEDIUMTEMP_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM86_MEDIUMTEMP_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM86_MEDIUMTEMP_cil_validity_attr(me,attr,idx)
@@ -162,7 +162,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM87_DENSITYNOTTEMPCOMP_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM87_DENSITYNOTTEMPCOMP_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM87_DENSITYNOTTEMPCOMP_cil_validity_attr(me,attr,idx)
@@ -170,7 +170,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM89_CALIBRATIONDATEDAY_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM89_CALIBRATIONDATEDAY_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM89_CALIBRATIONDATEDAY_cil_validity_attr(me,attr,idx)
@@ -178,7 +178,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM90_CALIBRATIONDATEMONTH_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM90_CALIBRATIONDATEMONTH_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM90_CALIBRATIONDATEMONTH_cil_validity_attr(me,attr,idx)
@@ -186,7 +186,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM91_CALIBRATIONDATEYEAR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM91_CALIBRATIONDATEYEAR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM91_CALIBRATIONDATEYEAR_cil_validity_attr(me,attr,idx)
@@ -194,7 +194,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM92_CALIBRATIONDATEHOUR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM92_CALIBRATIONDATEHOUR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM92_CALIBRATIONDATEHOUR_cil_validity_attr(me,attr,idx)
@@ -202,7 +202,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM93_CALIBRATIONDATEMINUTE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM93_CALIBRATIONDATEMINUTE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM93_CALIBRATIONDATEMINUTE_cil_validity_attr(me,attr,idx)
@@ -210,7 +210,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM94_RECALIBRATIONDATEDAY_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM94_RECALIBRATIONDATEDAY_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM94_RECALIBRATIONDATEDAY_cil_validity_attr(me,attr,idx)
@@ -218,7 +218,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM95_RECALIBRATIONDATEMONTH_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM95_RECALIBRATIONDATEMONTH_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM95_RECALIBRATIONDATEMONTH_cil_validity_attr(me,attr,idx)
@@ -226,7 +226,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM96_RECALIBRATIONDATEYEAR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM96_RECALIBRATIONDATEYEAR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM96_RECALIBRATIONDATEYEAR_cil_validity_attr(me,attr,idx)
@@ -234,7 +234,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM97_RECALIBRATIONDATEHOUR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM97_RECALIBRATIONDATEHOUR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM97_RECALIBRATIONDATEHOUR_cil_validity_attr(me,attr,idx)
@@ -242,7 +242,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM98_RECALIBRATIONDATEMINUTE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM98_RECALIBRATIONDATEMINUTE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM98_RECALIBRATIONDATEMINUTE_cil_validity_attr(me,attr,idx)
@@ -250,7 +250,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_MENU2_IO_Block_Menu_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU2_IO_Block_Menu_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_MENU2_IO_Block_Menu_cil_validity_attr(me,attr,idx)
@@ -258,7 +258,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_METHOD26_post_read_SensorOutValue_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_METHOD26_post_read_SensorOutValue_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_METHOD26_post_read_SensorOutValue_cil_validity_attr(me,attr,idx)
@@ -266,7 +266,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_METHOD27_post_read_ActualError_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_METHOD27_post_read_ActualError_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_METHOD27_post_read_ActualError_cil_validity_attr(me,attr,idx)
@@ -274,7 +274,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_LOCAL7_MASTERSLAVEMODE_LOCAL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_LOCAL7_MASTERSLAVEMODE_LOCAL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_LOCAL7_MASTERSLAVEMODE_LOCAL_cil_validity_attr(me,attr,idx)
@@ -282,7 +282,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_LOCAL8_MEASUREMENTMODE_LOCAL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_LOCAL8_MEASUREMENTMODE_LOCAL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_LOCAL8_MEASUREMENTMODE_LOCAL_cil_validity_attr(me,attr,idx)
@@ -290,7 +290,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_LOCAL9_CALIBRATIONPOINTDENSITY_LOCAL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_LOCAL9_CALIBRATIONPOINTDENSITY_LOCAL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_LOCAL9_CALIBRATIONPOINTDENSITY_LOCAL_cil_validity_attr(me,attr,idx)
@@ -298,7 +298,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_LOCAL10_SENSLINTABLENUMBER_LOCAL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_LOCAL10_SENSLINTABLENUMBER_LOCAL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_LOCAL10_SENSLINTABLENUMBER_LOCAL_cil_validity_attr(me,attr,idx)
@@ -306,7 +306,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_MENU7_Main_MENU_cil_menu_items_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU7_Main_MENU_cil_menu_items_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_MENU7_Main_MENU_cil_menu_items_attr(me,attr,idx)
@@ -314,7 +314,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_MENU8_basic_setup_1_MENU_cil_menu_items_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU8_basic_setup_1_MENU_cil_menu_items_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_MENU8_basic_setup_1_MENU_cil_menu_items_attr(me,attr,idx)
@@ -322,7 +322,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_MENU11_calibration_3_MENU_cil_menu_items_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU11_calibration_3_MENU_cil_menu_items_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_MENU11_calibration_3_MENU_cil_menu_items_attr(me,attr,idx)
@@ -330,7 +330,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_MENU14_linearisation_1_MENU_cil_menu_items_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU14_linearisation_1_MENU_cil_menu_items_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_MENU14_linearisation_1_MENU_cil_menu_items_attr(me,attr,idx)
@@ -338,7 +338,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_MENU19_diagnostics_1_MENU_cil_menu_items_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU19_diagnostics_1_MENU_cil_menu_items_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_MENU19_diagnostics_1_MENU_cil_menu_items_attr(me,attr,idx)
@@ -346,7 +346,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_MENU21_Main_MENU_OFFLINE_cil_menu_items_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU21_Main_MENU_OFFLINE_cil_menu_items_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_MENU21_Main_MENU_OFFLINE_cil_menu_items_attr(me,attr,idx)
@@ -354,7 +354,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_DTMObjects_0_MENU22_basic_setup_1_MENU_OFFLINE_cil_menu_items_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_DTMObjects_0_MENU22_basic_setup_1_MENU_OFFLINE_cil_menu_items_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_DTMObjects_0_MENU22_basic_setup_1_MENU_OFFLINE_cil_menu_items_attr(me,attr,idx)
@@ -362,7 +362,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH1_MeasuredValueUnit_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH1_MeasuredValueUnit_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH1_MeasuredValueUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -370,7 +370,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH2_TemperatureUnit_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH2_TemperatureUnit_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH2_TemperatureUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -378,7 +378,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH3_DistanceUnit_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH3_DistanceUnit_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH3_DistanceUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -386,7 +386,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH4_DensityUnit_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH4_DensityUnit_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH4_DensityUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -394,7 +394,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH5_ConcentrationUnit_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH5_ConcentrationUnit_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH5_ConcentrationUnit_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -402,7 +402,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH6_CalibrationPointDensity_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH6_CalibrationPointDensity_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH6_CalibrationPointDensity_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -410,7 +410,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_REFRESH7_SensLinTableNumber_Refresh
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_REFRESH7_SensLinTableNumber_Refresh
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_REFRESH7_SensLinTableNumber_Refresh_cil_refresh_relation_attr(me,attr,idx)
@@ -418,7 +418,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet)
 			                      ,new AttrList_StringId(eAttributeIdx.attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr
 			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM9_SIMULATE4_TRANSDUCER_VALUE___PARAM_VIEW_UNIT_ID
 			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM9_SIMULATE2_SIMULATE_VALUE___PARAM_VIEW_UNIT_ID
@@ -432,7 +432,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet)
 			                      ,new AttrList_StringId(eAttributeIdx.attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr
 			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM8_OUT2_VALUE___PARAM_VIEW_UNIT_ID
 			                      					, eAttributeIdx.attrIdx___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100___PARAM_VIEW_UNIT_ID
@@ -455,7 +455,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_UNIT2_TemperatureUnit_Relation_cil_unit_relation_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_UNIT2_TemperatureUnit_Relation_cil_unit_relation_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet)
 			                      ,new AttrList_StringId(eAttributeIdx.attrIdx_GTB_0_UNIT2_TemperatureUnit_Relation_cil_unit_relation_attr
 			                      					, eAttributeIdx.attrIdx_GTB_0_PARAM54_TEMPVALUE___PARAM_VIEW_UNIT_ID
 			                      					, eAttributeIdx.attrIdx_GTB_0_PARAM86_MEDIUMTEMP___PARAM_VIEW_UNIT_ID)
@@ -467,7 +467,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_UNIT3_DistanceUnit_Relation_cil_unit_relation_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_UNIT3_DistanceUnit_Relation_cil_unit_relation_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet)
 			                      ,new AttrList_StringId(eAttributeIdx.attrIdx_GTB_0_UNIT3_DistanceUnit_Relation_cil_unit_relation_attr
 			                      					, eAttributeIdx.attrIdx_GTB_0_PARAM34_PIPEDIAMETER___PARAM_VIEW_UNIT_ID)
 			                      )
@@ -478,7 +478,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_UNIT1_MeasuredValueUnit_Relation_cil_unit_relation_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_UNIT1_MeasuredValueUnit_Relation_cil_unit_relation_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip)
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet)
 			                      ,new AttrList_StringId(eAttributeIdx.attrIdx_GTB_0_UNIT1_MeasuredValueUnit_Relation_cil_unit_relation_attr
 			                      					, eAttributeIdx.attrIdx_GTB_0_PARAM20_SENSOROUTVALUE___PARAM_VIEW_UNIT_ID)
 			                      )
@@ -489,7 +489,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM25_PRESENTDATEMINUTE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM25_PRESENTDATEMINUTE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM25_PRESENTDATEMINUTE_cil_handling_attr(me,attr,idx)
@@ -497,7 +497,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM26_RAYTYPE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM26_RAYTYPE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM26_RAYTYPE_cil_handling_attr(me,attr,idx)
@@ -505,7 +505,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM27_RADIATIONSOURCE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM27_RADIATIONSOURCE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM27_RADIATIONSOURCE_cil_handling_attr(me,attr,idx)
@@ -513,7 +513,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM28_MASTERSLAVEMODE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM28_MASTERSLAVEMODE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM28_MASTERSLAVEMODE_cil_handling_attr(me,attr,idx)
@@ -521,7 +521,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM29_MEASUREMENTMODE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM29_MEASUREMENTMODE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM29_MEASUREMENTMODE_cil_handling_attr(me,attr,idx)
@@ -529,7 +529,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM30_DENSITYUNIT16_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM30_DENSITYUNIT16_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM30_DENSITYUNIT16_cil_handling_attr(me,attr,idx)
@@ -537,7 +537,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM31_DENSITY4MAVALUE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM31_DENSITY4MAVALUE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM31_DENSITY4MAVALUE_cil_handling_attr(me,attr,idx)
@@ -545,7 +545,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM32_DENSITY20MAVALUE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM32_DENSITY20MAVALUE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM32_DENSITY20MAVALUE_cil_handling_attr(me,attr,idx)
@@ -553,7 +553,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_handling_attr(me,attr,idx)
@@ -561,7 +561,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_handling_attr(me,attr,idx)
@@ -569,7 +569,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_handling_attr(me,attr,idx)
@@ -577,7 +577,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_handling_attr(me,attr,idx)
@@ -585,7 +585,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_handling_attr(me,attr,idx)
@@ -593,7 +593,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM51_OUTPUTONALARM_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM51_OUTPUTONALARM_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM51_OUTPUTONALARM_cil_handling_attr(me,attr,idx)
@@ -601,7 +601,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_handling_attr(me,attr,idx)
@@ -609,7 +609,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_handling_attr(me,attr,idx)
@@ -617,7 +617,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_handling_attr(me,attr,idx)
@@ -625,7 +625,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_handling_attr(me,attr,idx)
@@ -633,7 +633,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_handling_attr(me,attr,idx)
@@ -641,7 +641,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_handling_attr(me,attr,idx)
@@ -649,7 +649,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_handling_attr(me,attr,idx)
@@ -657,7 +657,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_handling_attr(me,attr,idx)
@@ -665,7 +665,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_handling_attr(me,attr,idx)
@@ -673,7 +673,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_handling_attr(me,attr,idx)
@@ -681,7 +681,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_handling_attr(me,attr,idx)
@@ -689,7 +689,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_handling_attr(me,attr,idx)
@@ -697,7 +697,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_handling_attr(me,attr,idx)
@@ -705,7 +705,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_handling_attr(me,attr,idx)
@@ -713,7 +713,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_handling_attr(me,attr,idx)
@@ -721,7 +721,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_handling_attr(me,attr,idx)
@@ -729,7 +729,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM70_SPANTIME_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM70_SPANTIME_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM70_SPANTIME_cil_handling_attr(me,attr,idx)
@@ -737,7 +737,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_handling_attr(me,attr,idx)
@@ -745,7 +745,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_handling_attr(me,attr,idx)
@@ -753,7 +753,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_handling_attr(me,attr,idx)
@@ -761,7 +761,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_handling_attr(me,attr,idx)
@@ -769,7 +769,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_handling_attr(me,attr,idx)
@@ -777,7 +777,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_handling_attr(me,attr,idx)
@@ -785,7 +785,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_handling_attr(me,attr,idx)
@@ -793,7 +793,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM79_SIMULATIONVALUELEVEL_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM79_SIMULATIONVALUELEVEL_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM79_SIMULATIONVALUELEVEL_cil_handling_attr(me,attr,idx)
@@ -801,7 +801,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_handling_attr(me,attr,idx)
@@ -809,7 +809,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM81_SIMULATIONVALUEDENSITY_cil_handling_attr(me,attr,idx)
@@ -817,7 +817,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM82_SIMULATIONVALUECONCTR_cil_handling_attr(me,attr,idx)
@@ -825,7 +825,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM37_AVGPULSERATE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM37_AVGPULSERATE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM37_AVGPULSERATE_cil_validity_attr(me,attr,idx)
@@ -833,7 +833,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM38_BACKGRPULSERATE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM38_BACKGRPULSERATE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM38_BACKGRPULSERATE_cil_validity_attr(me,attr,idx)
@@ -841,7 +841,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM39_CALIBRATIONPOINTLEVEL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM39_CALIBRATIONPOINTLEVEL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM39_CALIBRATIONPOINTLEVEL_cil_validity_attr(me,attr,idx)
@@ -849,7 +849,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM40_TARGETVALUEFULL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM40_TARGETVALUEFULL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM40_TARGETVALUEFULL_cil_validity_attr(me,attr,idx)
@@ -857,7 +857,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM41_CALIBRATIONSTARTSTOP_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM41_CALIBRATIONSTARTSTOP_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM41_CALIBRATIONSTARTSTOP_cil_validity_attr(me,attr,idx)
@@ -865,7 +865,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM42_CALIBRPULSERATEFULL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM42_CALIBRPULSERATEFULL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM42_CALIBRPULSERATEFULL_cil_validity_attr(me,attr,idx)
@@ -873,7 +873,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM43_TARGETVALUEEMPTY_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM43_TARGETVALUEEMPTY_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM43_TARGETVALUEEMPTY_cil_validity_attr(me,attr,idx)
@@ -881,7 +881,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM44_CALIBRPULSERATEEMPTY_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM44_CALIBRPULSERATEEMPTY_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM44_CALIBRPULSERATEEMPTY_cil_validity_attr(me,attr,idx)
@@ -889,7 +889,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM45_CALIBRATIONPOINTDENSITY_cil_validity_attr(me,attr,idx)
@@ -897,7 +897,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM46_DENSITYCALIBR_cil_validity_attr(me,attr,idx)
@@ -905,7 +905,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM47_DENSITYVALUE_cil_validity_attr(me,attr,idx)
@@ -913,7 +913,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM48_USEOFCALPOINT_cil_validity_attr(me,attr,idx)
@@ -921,7 +921,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM49_ABSORPCOEFF_cil_validity_attr(me,attr,idx)
@@ -929,7 +929,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM50_REFPULSERATE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM50_REFPULSERATE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM50_REFPULSERATE_cil_validity_attr(me,attr,idx)
@@ -937,7 +937,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM52_TEMPCOMPENSATION_cil_validity_attr(me,attr,idx)
@@ -945,7 +945,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM53_SELECTTEMPERATURE_cil_validity_attr(me,attr,idx)
@@ -953,7 +953,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM54_TEMPVALUE_cil_validity_attr(me,attr,idx)
@@ -961,7 +961,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM55_TEMPDENSITYVALUE_cil_validity_attr(me,attr,idx)
@@ -969,7 +969,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM56_LINTEMPCOEFF_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM56_LINTEMPCOEFF_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM56_LINTEMPCOEFF_cil_validity_attr(me,attr,idx)
@@ -977,7 +977,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM57_SQUARETEMPCOEFF_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM57_SQUARETEMPCOEFF_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM57_SQUARETEMPCOEFF_cil_validity_attr(me,attr,idx)
@@ -985,7 +985,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM58_GAMMALINEARISATIONLEVEL_cil_validity_attr(me,attr,idx)
@@ -993,7 +993,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM59_SENSLINTABLENUMBER_cil_validity_attr(me,attr,idx)
@@ -1001,7 +1001,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM60_INPUTOUTLEVEL_cil_validity_attr(me,attr,idx)
@@ -1009,7 +1009,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM61_LINEARISATIONSTARTSTOP_cil_validity_attr(me,attr,idx)
@@ -1017,7 +1017,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM62_CALIBRPULSERATELIN_cil_validity_attr(me,attr,idx)
@@ -1025,7 +1025,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM63_UNITSELECTION_cil_validity_attr(me,attr,idx)
@@ -1033,7 +1033,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM64_CUSTUNITCONCENTR16_cil_validity_attr(me,attr,idx)
@@ -1041,7 +1041,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM65_LINEARISATIONCONCENTR_cil_validity_attr(me,attr,idx)
@@ -1049,7 +1049,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM66_TABLENUMBERCONCENTR_cil_validity_attr(me,attr,idx)
@@ -1057,7 +1057,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM67_INPUTDENSITY_cil_validity_attr(me,attr,idx)
@@ -1065,7 +1065,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM68_INPUTCONCENTR_cil_validity_attr(me,attr,idx)
@@ -1073,7 +1073,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM69_GAMMAGRAPHYDETECTION_cil_validity_attr(me,attr,idx)
@@ -1081,7 +1081,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM70_SPANTIME_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM70_SPANTIME_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM70_SPANTIME_cil_validity_attr(me,attr,idx)
@@ -1089,7 +1089,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM71_GAMMAGRSENSITIVITY_cil_validity_attr(me,attr,idx)
@@ -1097,7 +1097,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM72_GAMMAGROUTPUT_cil_validity_attr(me,attr,idx)
@@ -1105,7 +1105,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM73_GAMMAGRHOLDTIME_cil_validity_attr(me,attr,idx)
@@ -1113,7 +1113,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM75_GAMMAGRCOUNTERRESET_cil_validity_attr(me,attr,idx)
@@ -1121,7 +1121,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM76_SIMLEVELMODE_cil_validity_attr(me,attr,idx)
@@ -1129,7 +1129,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM77_SIMDENSITYMODE_cil_validity_attr(me,attr,idx)
@@ -1137,7 +1137,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM78_SIMCONCTRMODE_cil_validity_attr(me,attr,idx)
@@ -1145,7 +1145,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_validity_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_validity_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM80_SIMULATIONVALUEPULSR_cil_validity_attr(me,attr,idx)
@@ -1153,7 +1153,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr(me,attr,idx)
@@ -1161,7 +1161,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx___analog_input_block_1_PARAM15_CHANNEL_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx___analog_input_block_1_PARAM15_CHANNEL_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx___analog_input_block_1_PARAM15_CHANNEL_cil_handling_attr(me,attr,idx)
@@ -1169,7 +1169,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM21_PRESENTDATEDAY_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM21_PRESENTDATEDAY_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM21_PRESENTDATEDAY_cil_handling_attr(me,attr,idx)
@@ -1177,7 +1177,7 @@ namespace DeviceDriver.AttributeComputation
 
 			//attrIdx_GTB_0_PARAM22_PRESENTDATEMONTH_cil_handling_attr
 			  new tAttribute_const(eAttributeIdx.attrIdx_GTB_0_PARAM22_PRESENTDATEMONTH_cil_handling_attr
-			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yip))
+			                      ,new AttributeComputationAttribute(eAttributeIdx.dummy__Not_IMPLEMENTED__Computation_Not_Yet))
 			{
 				StartCompute = (CAttributeComputation me,eAttributeIdx attr,eOnOfflineIdx idx)
 				=> StartCompute_attrIdx_GTB_0_PARAM22_PRESENTDATEMONTH_cil_handling_attr(me,attr,idx)

@@ -809,7 +809,7 @@ namespace DeviceDriver.Types
       attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 19,
       attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 20,
       attrIdx___analog_input_block_1_UNIT2___unit_ai_out_cil_unit_relation_attr = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 21,
-      dummy__Not_IMPLEMENTED__Computation_Not_Yip = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 22,
+      dummy__Not_IMPLEMENTED__Computation_Not_Yet = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 22,
       AttributeOffset_Lastcil_variable_type_attr = (int)eAttributeBaseIdx.AttributeOffset_Lastcil_variable_type_attr,
       /// <summary>First index after all named attributes.</summary>
       lastAttr_plus_one = eTLO1stAttrIdx.TLOIdx_lastAttr_plus_one + 23
