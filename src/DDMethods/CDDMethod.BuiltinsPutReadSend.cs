@@ -557,14 +557,12 @@ namespace DeviceDriver.DDMethods
 
         private int is_NaN(double dvalue)
         {
-            int ret_val = Double.IsNaN(dvalue) == true ? 1 : 0;
-            return ret_val;
+            return Double.IsNaN(dvalue) ? 1 : 0;
         }
 
         private int is_NaN(float value)
         {
-            int ret_val = System.Single.IsNaN(value) == true ? 1 : 0;
-            return ret_val;
+            return System.Single.IsNaN(value) ? 1 : 0;
         }
 
 		/// <summary>
