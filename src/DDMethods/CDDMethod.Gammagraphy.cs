@@ -856,7 +856,7 @@ namespace DeviceDriver.DDMethods
                             rc = edit_local_value(context, "span time: {0}", eleminfo1, eleminfo2, 1, "ulval", ref userUnit);
                             if (userUnit < minValue || userUnit > maxValue)
                             {
-                                get_acknowledgement(context, "span time value out of range (" + __ddc__ToString((object)minValue, "D") + " - " + __ddc__ToString((object)maxValue, "D") + ")", attr2, eleminfo, 0);
+                                get_acknowledgement(context, "span time value out of range (" + __ddc__ToString(minValue, "D") + " - " + __ddc__ToString(maxValue, "D") + ")", attr2, eleminfo, 0);
                             }
                             else
                             {
@@ -962,7 +962,7 @@ namespace DeviceDriver.DDMethods
                             }
                             if (userUnit < minValue || userUnit > maxValue)
                             {
-                                get_acknowledgement(context, "sensitivity value out of range (" + __ddc__ToString((object)minValue, "D") + " - " + __ddc__ToString((object)maxValue, "D") + ")", attr2, eleminfo, 0);
+                                get_acknowledgement(context, "sensitivity value out of range (" + __ddc__ToString(minValue, "D") + " - " + __ddc__ToString(maxValue, "D") + ")", attr2, eleminfo, 0);
                             }
                             else
                             {
@@ -1218,7 +1218,7 @@ namespace DeviceDriver.DDMethods
                             }
                             if (userUnit < minValue || userUnit > maxValue)
                             {
-                                get_acknowledgement(context, "hold time value out of range (" + __ddc__ToString((object)minValue, "D") + " - " + __ddc__ToString((object)maxValue, "D") + ")", attr2, eleminfo, 0);
+                                get_acknowledgement(context, "hold time value out of range (" + __ddc__ToString(minValue, "D") + " - " + __ddc__ToString(maxValue, "D") + ")", attr2, eleminfo, 0);
                             }
                             else
                             {
